@@ -15,7 +15,7 @@ using SimulateurPP.Fenetres.General;
 
 namespace SimulateurPP.Fenetres.Simulation
 {
-    public class FenDepenseNonAdmise : FenBureauElrobexModeleStandard
+    public class FenDepenseNonAdmise : FenneTix.Fenetre.FenModeleStandard
     {
         // variables
         private SimulateurPP.FluentModel.SimulateurPPContexte _Contexte;
