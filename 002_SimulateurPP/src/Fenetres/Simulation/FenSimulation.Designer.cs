@@ -154,7 +154,7 @@ namespace SimulateurPP.Fenetres.Simulation
             // 
             this.txtAnnee.Culture = new System.Globalization.CultureInfo("en-US");
             this.txtAnnee.Location = new System.Drawing.Point(200, 63);
-            this.txtAnnee.Mask = "D";
+            this.txtAnnee.Mask = "F0";
             this.txtAnnee.MaskType = Telerik.WinControls.UI.MaskType.Numeric;
             this.txtAnnee.Name = "txtAnnee";
             this.txtAnnee.Size = new System.Drawing.Size(120, 20);
@@ -167,7 +167,7 @@ namespace SimulateurPP.Fenetres.Simulation
             // 
             this.txtPeriodeDuree.Culture = new System.Globalization.CultureInfo("en-US");
             this.txtPeriodeDuree.Location = new System.Drawing.Point(200, 89);
-            this.txtPeriodeDuree.Mask = "D";
+            this.txtPeriodeDuree.Mask = "F0";
             this.txtPeriodeDuree.MaskType = Telerik.WinControls.UI.MaskType.Numeric;
             this.txtPeriodeDuree.Name = "txtPeriodeDuree";
             this.txtPeriodeDuree.Size = new System.Drawing.Size(120, 20);
