@@ -390,6 +390,7 @@ namespace FenneTix.Controles
 
 		public void LoadLayout(string xmlLayout)
 		{
+			GridLayoutLoad(xmlLayout);
 		}
 
 		public string GetGridLayoutXML()
@@ -556,6 +557,7 @@ namespace FenneTix.Controles
 				// Create new XML document containing the current element.
 				xDocument.WriteTo(xmlWriter);
 			}
+			lMemoryStream.Position = 0;
 			_Grid.LoadLayout(lMemoryStream);
 
 			// dans le fichier de layout on perd les colonnes qui sont hors de l'affichage //

@@ -83,6 +83,23 @@ namespace FenneTix.Erreur
 
         private void btnEnvoiCrashReport_Click(object sender, EventArgs e)
         {
+            // Rapport "manuel" par Sentry: l'exception de la fenêtre (à défaut, le message) avec les
+            // informations complémentaires; le tag permet de le distinguer du rapport automatique.
+            Sentry.SentryId lId = Sentry.SentrySdk.CaptureException(_Exception ?? new Exception(txtUtilisateur.Text), scope =>
+            {
+                scope.SetTag("Rapport", "Manuel");
+                scope.SetExtra("InfoComplementaire", _InfoComplementaire);
+                scope.SetExtra("GestionErreur.InfoComplementaire", GestionErreur.InfoComplementaire);
+                scope.SetExtra("MessageUtilisateur", txtUtilisateur.Text);
+                scope.SetExtra("MessageTechnique", txtTechnique.Text);
+            });
+            Sentry.SentrySdk.Flush(TimeSpan.FromSeconds(10));
+            if (lId == Sentry.SentryId.Empty)
+            {
+                System.Windows.Forms.MessageBox.Show("Le rapport n'a pas pu être envoyé (rapports d'erreur non configurés).");
+                return;
+            }
+            System.Windows.Forms.MessageBox.Show("Le rapport a bien été envoyé (référence " + lId + ").");
         }
 
         /// <summary>
@@ -143,6 +160,7 @@ namespace FenneTix.Erreur
             this.btnCopiePressePapier.Size = new System.Drawing.Size(110, 24);
             this.btnCopiePressePapier.TabIndex = 3;
             this.btnCopiePressePapier.Text = "Copier";
+            this.btnCopiePressePapier.Click += new System.EventHandler(this.btnCopiePressePapier_Click);
             // 
             // btnFermer
             // 
