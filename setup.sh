@@ -12,6 +12,13 @@ if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
+# The schema names some tables in two cases (Application_Parametre, application_parametre), as MySQL on Windows
+# allows: table names compared without case.
+cnf=/etc/mysql/mariadb.conf.d/60-simulateurpp.cnf
+if [ ! -f "$cnf" ]; then
+  printf '[mysqld]\nlower_case_table_names = 1\n' > "$cnf"
+  mariadb-admin ping >/dev/null 2>&1 && mariadb-admin shutdown
+fi
 if ! mariadb-admin ping >/dev/null 2>&1; then
   (service mariadb start || service mysql start) >/dev/null 2>&1 || (mysqld_safe >/dev/null 2>&1 &)
   for i in $(seq 1 30); do mariadb-admin ping >/dev/null 2>&1 && break; sleep 1; done

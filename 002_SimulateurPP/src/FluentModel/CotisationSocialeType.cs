@@ -7,8 +7,6 @@ using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Windows.Markup;
 using FenneTix.Fenetres;
-using FenneTix.Statics;
-using SimulateurPP.StaticUtilities;
 /// <summary>
 /// Contribution type referenced by both client files and simulations. Every column setter follows
 /// the same change-notification pattern.

@@ -8,8 +8,6 @@ using System.Linq.Expressions;
 using System.Data;
 using System.Windows.Markup;
 using FenneTix.Fenetres;
-using FenneTix.Statics;
-using SimulateurPP.StaticUtilities;
 /// <summary>
 /// Non-deductible amount of one simulation at one rate. Validation allows at most one row per
 /// simulation and rate.

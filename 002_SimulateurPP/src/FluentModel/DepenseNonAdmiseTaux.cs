@@ -9,8 +9,6 @@ using System.Linq.Expressions;
 using System.Data;
 using System.Windows.Markup;
 using FenneTix.Fenetres;
-using FenneTix.Statics;
-using SimulateurPP.StaticUtilities;
 /// <summary>
 /// Rate for non-deductible expenses. Each rate value may exist only once.
 /// </summary>

@@ -9,8 +9,6 @@ using System.Linq.Expressions;
 using System.Data;
 using System.Windows.Markup;
 using FenneTix.Fenetres;
-using FenneTix.Statics;
-using SimulateurPP.StaticUtilities;
 /// <summary>
 /// Client file. Its name must be unique and it must have a contribution type.
 /// </summary>

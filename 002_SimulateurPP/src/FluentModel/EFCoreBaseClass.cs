@@ -4,8 +4,6 @@ namespace SimulateurPP.FluentModel;
 using System.Linq.Expressions;
 using System.Windows.Markup;
 using FenneTix.Fenetres;
-using FenneTix.Statics;
-using SimulateurPP.StaticUtilities;
 
 public class EFCoreBaseClass : ISavingChanges, IEntitiesModel
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using FenneTix.Erreur;
-using FenneTix.Divers.Entite;
 
 namespace SimulateurPP.FluentModel
 {
@@ -460,10 +459,10 @@ namespace SimulateurPP.FluentModel
 
             FenErreur ferr = new FenErreur(
                 Titre: titre,
-                Resume: resume,
-                InfosComplementaires: details,
-                req: SQLQuery,
-                e: excp);
+                MessageUtilisateur: resume,
+                MessageTechnique: details,
+                InfoComplementaire: SQLQuery,
+                Exception: excp);
 
             ferr.ShowDialog();
             ferr.Dispose();

@@ -9,8 +9,6 @@ using System.Linq.Expressions;
 using System.Data;
 using System.Windows.Markup;
 using FenneTix.Fenetres;
-using FenneTix.Statics;
-using SimulateurPP.StaticUtilities;
 /// <summary>
 /// Yearly simulation for one client file, unique per file and year. Besides the usual property
 /// events, the input amounts raise SimulationChanged whenever their value really changes.
