@@ -415,7 +415,7 @@ namespace SimulateurPP.FluentModel
                 // again to get the entities to remove.
                 total = Query.ToList().Count;
 
-                RemoveRange(Query);
+                RemoveRange((IEnumerable<object>)Query);
 
                 // Sauvegarde shows its own dialog on failure and does not throw. total is returned
                 // whatever the save outcome.
