@@ -23,10 +23,14 @@ namespace SimulateurPP.Tests
         {
             _minuterie = new System.Threading.Timer(_ =>
             {
-                foreach (FenErreur fen in Application.OpenForms.OfType<FenErreur>().Where(f => f.Visible && f.IsHandleCreated).ToList())
+                try
                 {
-                    fen.BeginInvoke((Action)(() => { if (fen.Visible) { fen.Close(); Interlocked.Increment(ref _fenErreurFermees); } }));
+                    foreach (FenErreur fen in Application.OpenForms.OfType<FenErreur>().Where(f => f.Visible && f.IsHandleCreated).ToList())
+                    {
+                        fen.BeginInvoke((Action)(() => { if (fen.Visible) { fen.Close(); Interlocked.Increment(ref _fenErreurFermees); } }));
+                    }
                 }
+                catch (InvalidOperationException) { } // liste des fenêtres modifiée pendant le parcours: au prochain tour
             }, null, 200, 200);
 
             var connexion = new MySqlConnectionStringBuilder(new ConfigurationBuilder().SetBasePath(AppDomain.CurrentDomain.BaseDirectory)
