@@ -14,6 +14,11 @@ namespace FenneTix.ViesApi
     public class ViesApi
     {
         /// <summary>
+        /// Adresse de base du service VIES REST (modifiable par l'appelant).
+        /// </summary>
+        public static string BaseUrl = "https://ec.europa.eu/taxation_customs/vies/rest-api/";
+
+        /// <summary>
         /// Static, unlike the other fields: InitTraderInfo on any instance changes it for every
         /// instance and for the static IsNationalVAT.
         /// </summary>
@@ -142,7 +147,7 @@ namespace FenneTix.ViesApi
 
             // The number goes in without its country prefix: codePays "BE" and tva "123" request
             // .../ms/BE/vat/123.
-            var url = "https://ec.europa.eu/taxation_customs/vies/rest-api/ms/" + codePays + "/vat/" + tva;
+            var url = BaseUrl + "ms/" + codePays + "/vat/" + tva;
             // Requester parameters are added only when both trader values are non-blank; otherwise
             // the check is sent without them.
             if (!string.IsNullOrWhiteSpace(_TraderCountryCode) && !string.IsNullOrWhiteSpace(_TraderVatNumber))
