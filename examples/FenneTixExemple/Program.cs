@@ -37,7 +37,8 @@ namespace FenneTixExemple
             {
                 ViesApi lVies = new ViesApi(lNumeroTva);
                 var lResultat = lVies.ValidationNumeroTvaVIES();
-                if (lResultat.Resultat != null)
+                // Un appel en échec ne donne qu'un avertissement, sans réponse du service.
+                if (!lResultat.Messages.HasWarning)
                 {
                     Console.WriteLine("VIES " + lNumeroTva + " : " + (lResultat.Resultat.isValid ? "valide" : "invalide")
                         + " (" + lResultat.Resultat.name + ", " + lResultat.Resultat.requestDate + ")");
