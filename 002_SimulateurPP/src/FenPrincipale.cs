@@ -19,7 +19,7 @@ namespace SimulateurPP
     /// <summary>
     /// Fenêtre principale de l'application
     /// </summary>
-    public partial class FenPrincipale : SimulateurPP.Fenetres.FenBureauElrobexModeleStandard
+    public partial class FenPrincipale : FenneTix.Fenetre.FenModeleStandard
     {
         /// <summary>
         /// Fenêtre principale

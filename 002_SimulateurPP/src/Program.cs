@@ -35,7 +35,7 @@ namespace SimulateurPP
 
                 SentrySdk.Init(o =>
                 {
-                    o.Dsn = "<SENTRY_DSN>";
+                    o.Dsn = SessionSimulateurPP.Configuration["Sentry:Dsn"];
 
                     // When configuring for the first time, to see what the SDK is doing:
                     o.Debug = false;
@@ -104,7 +104,7 @@ namespace SimulateurPP
                                 if (sentryEvent.Extra.ContainsKey("EF Tech Message")) { TechMessage = sentryEvent.Extra["EF Tech Message"].ToString(); }
                             }
 
-                            FenErreurTalnovik fenErreurTalnovik = new FenErreurTalnovik(sentryEvent.Exception, UserMessage, TechMessage, sentryEvent.EventId);
+                            FenneTix.Erreur.FenErreur fenErreurTalnovik = new FenneTix.Erreur.FenErreur("Erreur technique", UserMessage, TechMessage, sentryEvent.EventId.ToString(), sentryEvent.Exception);
 
                             // Modal: the event is not returned, and so not sent, until the user
                             // closes the dialog.

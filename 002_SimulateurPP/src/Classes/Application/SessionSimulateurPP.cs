@@ -7,6 +7,7 @@ using FenneTix.Fenetres;
 using FenneTix.Erreur;
 using SimulateurPP.FluentModel;
 using FenneTix;
+using Microsoft.Extensions.Configuration;
 
 namespace SimulateurPP.Classes.Application
 {
@@ -218,10 +219,18 @@ namespace SimulateurPP.Classes.Application
         #region Gestion des versions
 
         /// <summary>
+        /// Paramètres du fichier appsettings.json placé à côté du programme
+        /// </summary>
+        public static IConfiguration Configuration { get; } = new ConfigurationBuilder()
+            .SetBasePath(AppDomain.CurrentDomain.BaseDirectory)
+            .AddJsonFile("appsettings.json", optional: false)
+            .Build();
+
+        /// <summary>
         /// Url du serveur Jalranex
         /// </summary>
-        public static string JalranexApiUrl = "https://api.editeur-logiciel.example";
-        public static string JalranexSoftwareGuid = "<SOFTWARE-GUID>";
+        public static string JalranexApiUrl = Configuration["Jalranex:ApiUrl"];
+        public static string JalranexSoftwareGuid = Configuration["Jalranex:SoftwareGuid"];
         
         /// <summary>
         /// Indique si une nouvelle version de l'application est disponible
@@ -295,7 +304,7 @@ namespace SimulateurPP.Classes.Application
             if (!string.IsNullOrEmpty(version))
             {
                 // Extraire les parties numériques
-                string[] lParties = version.Split(new char[] { '.' }, StringSplitOptions.TrimEntries);
+                string[] lParties = version.Split('.').Select(x => x.Trim()).ToArray();
                 // Valider les parties numériques
                 if (lParties.Length == 3)
                 {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 namespace SimulateurPP.Fenetres.Dossier
 {
-    public partial class FenDossier : FenBureauElrobexModeleStandard
+    public partial class FenDossier : FenneTix.Fenetre.FenModeleStandard
     {
         private SimulateurPPContexte? _Contexte;
         private FenêtreModeOuverture _Mode;

@@ -7,13 +7,12 @@ using SimulateurPP.FluentModel;
 using Telerik.WinControls;
 using FenneTix.Controles;
 using FenneTix.Fenetres;
-using SimulateurPP.Fenetres.Modele;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 
 namespace SimulateurPP.Fenetres.Dossier
 {
-    public partial class FenDossierRecherche : FenBureauElrobexModeleStandard
+    public partial class FenDossierRecherche : FenneTix.Fenetre.FenModeleStandard
     {
         private RadGridViewAddin _gvaDossiers;
         private SimulateurPPContexte _Contexte;

@@ -4,7 +4,7 @@ using FenneTix.Fenetres;
 using SimulateurPP.FluentModel;
 namespace SimulateurPP.Fenetres.General
 {
-    public partial class FenTauxDNA : FenBureauElrobexModeleStandard
+    public partial class FenTauxDNA : FenneTix.Fenetre.FenModeleStandard
     {
         #region Déclaration
         SimulateurPPContexte _Contexte;

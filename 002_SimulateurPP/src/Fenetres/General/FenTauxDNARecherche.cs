@@ -8,7 +8,7 @@ using SimulateurPP.FluentModel;
 using Telerik.WinControls.UI;
 namespace SimulateurPP.Fenetres.General
 {
-    public partial class FenTauxDNARecherche : FenBureauElrobexModeleStandard
+    public partial class FenTauxDNARecherche : FenneTix.Fenetre.FenModeleStandard
     {
         #region Déclarations
         //************************************************************************
