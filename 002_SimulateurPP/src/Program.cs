@@ -20,8 +20,9 @@ namespace SimulateurPP
         static void Main()
         {
             // A zero timeout makes a second copy fail at once and fall through, so Main returns
-            // without showing any window.
-            if (mutex.WaitOne(TimeSpan.Zero, true))
+            // without showing any window. Under Mono a named mutex does not span processes, so
+            // another running copy is also looked for by its process name.
+            if (mutex.WaitOne(TimeSpan.Zero, true) && System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName).Length == 1)
             {
                 SessionSimulateurPP.Initialisation();
 
