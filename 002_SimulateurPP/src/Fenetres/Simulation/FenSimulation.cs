@@ -168,7 +168,10 @@ namespace SimulateurPP.Fenetres.Simulation
             var dossier = _ListeDossiers.FirstOrDefault(x => x.ID == _Simulation.DossierID);
             _DossierIDTypeRepris = _Simulation.DossierID;
             if (dossier != null)
+            {
                 _Simulation.CotisationSocialeTypeID = dossier.CotisationSocialeTypeID;
+                ddlCotisationType.SelectedValue = dossier.CotisationSocialeTypeID;
+            }
         }
         #endregion
 
