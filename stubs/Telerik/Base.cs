@@ -66,9 +66,11 @@ namespace Telerik.WinControls
         public string AccessibleDescription { get; set; }
         public bool VisibleInOverflowMenu { get; set; } = true;
         public bool TextWrap { get; set; }
-        public bool DrawText { get; set; } = true;
-        public bool DrawImage { get; set; } = true;
-        public TextImageRelation TextImageRelation { get; set; }
+        private bool _drawText = true, _drawImage = true;
+        private TextImageRelation _relation = TextImageRelation.ImageBeforeText;
+        public bool DrawText { get => _drawText; set { _drawText = value; Appliquer(); } }
+        public bool DrawImage { get => _drawImage; set { _drawImage = value; Appliquer(); } }
+        public TextImageRelation TextImageRelation { get => _relation; set { _relation = value; Appliquer(); } }
         public ISite Site { get; set; }
 
         public string Text { get => _text; set { _text = value ?? ""; Appliquer(); TextChanged?.Invoke(this, EventArgs.Empty); Notifier(nameof(Text)); } }
@@ -104,8 +106,15 @@ namespace Telerik.WinControls
             _vue.ToolTipText = _toolTipText;
             _vue.Enabled = _enabled;
             _vue.Visible = EstAffiche();
-            _vue.TextImageRelation = TextImageRelation == 0 ? System.Windows.Forms.TextImageRelation.ImageBeforeText : TextImageRelation;
+            _vue.TextImageRelation = _relation;
             _vue.DisplayStyle = _image == null || !DrawImage ? ToolStripItemDisplayStyle.Text : (DrawText ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image);
+            // Image au-dessus du texte : la taille est posée ici (Mono ne la calcule pas).
+            _vue.AutoSize = !(_relation == TextImageRelation.ImageAboveText && _vue.DisplayStyle == ToolStripItemDisplayStyle.ImageAndText);
+            if (!_vue.AutoSize)
+            {
+                Size texte = TextRenderer.MeasureText(_text, _vue.Font);
+                _vue.Size = new Size(Math.Max(texte.Width, _image.Width) + 10, _image.Height + texte.Height + 8);
+            }
         }
 
         protected virtual bool EstAffiche() => Visibility == ElementVisibility.Visible;

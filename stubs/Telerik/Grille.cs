@@ -12,15 +12,15 @@ namespace Telerik.WinControls.UI
     /// <summary>
     /// Grille : le modèle (MasterTemplate) tient colonnes, lignes et filtres ; un DataGridView
     /// non lié affiche les lignes retenues. Avec EnableFiltering, une ligne de filtres (une zone
-    /// par colonne) est posée sous les en-têtes et écrit des FilterDescriptor.
+    /// par colonne, alignée sur elle) est posée au-dessus des en-têtes et écrit des FilterDescriptor.
     /// </summary>
     public class RadGridView : Control, ISupportInitialize
     {
         private readonly DataGridView _dgv = new VueGrille();
         private readonly List<Control> _editeurs = new List<Control>();
+        private readonly Panel _filtres = new Panel { Dock = DockStyle.Top, Height = 24, Visible = false };
         private int _silence;
         private bool _depuisEditeur;
-        private int _hauteurEntete = 24;
 
         public event EventHandler SelectionChanged;
         public event GridViewCellEventHandler CellDoubleClick;
@@ -54,7 +54,10 @@ namespace Telerik.WinControls.UI
             _dgv.Scroll += (s, e) => PlacerFiltres();
             _dgv.SizeChanged += (s, e) => PlacerFiltres();
             _dgv.Paint += DessinerAucuneDonnee;
+            // Mono ne signale pas les largeurs recalculées en mode Fill : les zones de filtre suivent au dessin.
+            _dgv.Paint += (s, e) => PlacerFiltres();
             Controls.Add(_dgv);
+            Controls.Add(_filtres);
         }
 
         public MasterGridViewTemplate MasterTemplate { get; } = new MasterGridViewTemplate();
@@ -136,7 +139,7 @@ namespace Telerik.WinControls.UI
             var selection = SelectedRows.ToList();
             var courante = CurrentRow;
             _silence++;
-            foreach (var l in Rows) l.Vue = null;
+            foreach (DataGridViewRow vue in _dgv.Rows) ((GridViewRowInfo)vue.Tag).Vue = null;
             _dgv.Rows.Clear();
             var vues = new List<DataGridViewRow>();
             foreach (var l in ChildRows)
@@ -285,10 +288,9 @@ namespace Telerik.WinControls.UI
 
         private void ConstruireFiltres()
         {
-            foreach (var ed in _editeurs) { _dgv.Controls.Remove(ed); ed.Dispose(); }
+            foreach (var ed in _editeurs) { _filtres.Controls.Remove(ed); ed.Dispose(); }
             _editeurs.Clear();
-            _dgv.ColumnHeadersHeight = FiltresVisibles ? 2 * _hauteurEntete : _hauteurEntete;
-            _dgv.ColumnHeadersDefaultCellStyle.Alignment = FiltresVisibles ? DataGridViewContentAlignment.TopLeft : DataGridViewContentAlignment.MiddleLeft;
+            _filtres.Visible = FiltresVisibles;
             if (!FiltresVisibles) return;
             foreach (var c in Columns.Where(x => x.AllowFiltering && !(x is GridViewImageColumn)))
             {
@@ -298,7 +300,7 @@ namespace Telerik.WinControls.UI
                 if (ed is CheckBox cb) cb.CheckStateChanged += (s, e) => FiltreSaisi(c, cb.CheckState == CheckState.Indeterminate ? null : (object)(cb.CheckState == CheckState.Checked));
                 else ed.TextChanged += (s, e) => FiltreSaisi(c, ed.Text == "" ? null : ed.Text);
                 _editeurs.Add(ed);
-                _dgv.Controls.Add(ed);
+                _filtres.Controls.Add(ed);
             }
             SynchroniserFiltres();
             PlacerFiltres();
@@ -336,12 +338,15 @@ namespace Telerik.WinControls.UI
 
         private void PlacerFiltres()
         {
+            // Abscisse de chaque colonne : en-tête des lignes, puis largeurs des colonnes visibles dans l'ordre affiché.
+            int x = (_dgv.RowHeadersVisible ? _dgv.RowHeadersWidth : 0) - _dgv.HorizontalScrollingOffset;
+            var positions = new Dictionary<DataGridViewColumn, int>();
+            foreach (var vue in ColonnesVue.Where(c => c.Visible).OrderBy(c => c.DisplayIndex)) { positions[vue] = x; x += vue.Width; }
             foreach (var ed in _editeurs)
             {
                 var vue = _dgv.Columns[((GridViewDataColumn)ed.Tag).Name];
-                Rectangle r = vue != null && vue.Visible ? _dgv.GetColumnDisplayRectangle(vue.Index, true) : Rectangle.Empty;
-                ed.Visible = r.Width > 4;
-                if (ed.Visible) ed.Bounds = new Rectangle(r.X + 2, _hauteurEntete + 1, r.Width - 4, _hauteurEntete - 3);
+                ed.Visible = vue != null && positions.ContainsKey(vue) && vue.Width > 4;
+                if (ed.Visible) ed.Bounds = new Rectangle(positions[vue] + 1, 1, vue.Width - 2, _filtres.Height - 2);
             }
         }
         #endregion

@@ -98,6 +98,14 @@ namespace Telerik.WinControls.UI
             Children.AddRange(new RadElement[] { Grip, new RadElement(), OverflowButton });
         }
         public ToolStrip Vue { get; }
+        /// <summary>Hauteur fixée d'après le plus haut élément (Mono ne grandit pas la bande seule).</summary>
+        internal int Ajuster()
+        {
+            int h = Items.Select(i => i.Vue.AutoSize ? i.Vue.GetPreferredSize(Size.Empty).Height : i.Vue.Height).DefaultIfEmpty(0).Max();
+            Vue.AutoSize = false;
+            Vue.Height = Math.Max(25, h + Vue.Padding.Vertical + 4);
+            return Vue.Height;
+        }
         public string DisplayName { get; set; }
         public bool EnableDragging { get; set; }
         public RadCommandBarGrip Grip { get; } = new RadCommandBarGrip();
@@ -131,7 +139,7 @@ namespace Telerik.WinControls.UI
             // Les contrôles ancrés en haut se placent dans l'ordre inverse de leur ajout.
             for (int i = bandes.Count - 1; i >= 0; i--) Controls.Add(bandes[i].Vue);
             ResumeLayout();
-            Height = Math.Max(bandes.Sum(b => b.Vue.PreferredSize.Height), Rows.Count > 0 ? Rows[0].MinSize.Height : 0);
+            Height = Math.Max(bandes.Sum(b => b.Ajuster()), Rows.Count > 0 ? Rows[0].MinSize.Height : 0);
         }
 
         protected override void OnHandleCreated(EventArgs e)
