@@ -86,8 +86,19 @@ namespace Telerik.WinControls.UI
 
         public RadMaskedEditBox()
         {
-            TextChanged += (s, e) => ValueChanged?.Invoke(this, EventArgs.Empty);
+            TextChanged += (s, e) => { if (!Focused) Reformater(); ValueChanged?.Invoke(this, EventArgs.Empty); };
             Leave += (s, e) => Reformater();
+            KeyPress += FiltrerTouche;
+        }
+
+        /// <summary>En mode numérique : chiffres, signe et séparateur décimal de la culture (le point et la virgule le donnent).</summary>
+        private void FiltrerTouche(object sender, KeyPressEventArgs e)
+        {
+            if (_maskType != MaskType.Numeric || e.Handled || char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar) || e.KeyChar == '-') return;
+            e.Handled = true;
+            string separateur = _culture.NumberFormat.NumberDecimalSeparator;
+            if ((e.KeyChar == '.' || e.KeyChar == ',') && !Text.Remove(SelectionStart, SelectionLength).Contains(separateur))
+                SelectedText = separateur;
         }
         public string ThemeName { get; set; }
         public RadElement RootElement { get; } = new RadElement();
