@@ -45,7 +45,7 @@ namespace Telerik.WinControls
     /// Elément cliquable : ses valeurs sont reportées sur l'élément WinForms qui l'affiche (Vue),
     /// qu'un menu, une barre d'état ou une barre de commandes crée.
     /// </summary>
-    public class RadItem : RadElement, IBindableComponent, INotifyPropertyChanged
+    public class RadItem : RadElement, IBindableComponent
     {
         private string _text = "";
         private Image _image;
@@ -58,10 +58,8 @@ namespace Telerik.WinControls
         public event EventHandler Click;
         public event EventHandler TextChanged;
         public event EventHandler Disposed;
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public string DisplayName { get; set; }
-        public object Tag { get; set; }
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
         public bool VisibleInOverflowMenu { get; set; } = true;
@@ -73,10 +71,10 @@ namespace Telerik.WinControls
         public TextImageRelation TextImageRelation { get => _relation; set { _relation = value; Appliquer(); } }
         public ISite Site { get; set; }
 
-        public string Text { get => _text; set { _text = value ?? ""; Appliquer(); TextChanged?.Invoke(this, EventArgs.Empty); Notifier(nameof(Text)); } }
+        public string Text { get => _text; set { _text = value ?? ""; Appliquer(); TextChanged?.Invoke(this, EventArgs.Empty); } }
         public Image Image { get => _image; set { _image = value; Appliquer(); } }
         public string ToolTipText { get => _toolTipText; set { _toolTipText = value; Appliquer(); } }
-        public bool Enabled { get => _enabled; set { _enabled = value; Appliquer(); Notifier(nameof(Enabled)); } }
+        public bool Enabled { get => _enabled; set { _enabled = value; Appliquer(); } }
         public bool Visible { get => Visibility == ElementVisibility.Visible; set => Visibility = value ? ElementVisibility.Visible : ElementVisibility.Collapsed; }
 
         /// <summary>Elément WinForms qui affiche cet élément (créé à la première demande).</summary>
@@ -118,11 +116,10 @@ namespace Telerik.WinControls
         }
 
         protected virtual bool EstAffiche() => Visibility == ElementVisibility.Visible;
-        protected override void OnVisibilityChanged() { Appliquer(); Notifier(nameof(Visible)); }
+        protected override void OnVisibilityChanged() => Appliquer();
 
         public virtual void PerformClick() { if (_enabled) OnClick(EventArgs.Empty); }
         protected virtual void OnClick(EventArgs e) => Click?.Invoke(this, e);
-        protected void Notifier(string nom) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nom));
 
         public ControlBindingsCollection DataBindings => _bindings ?? (_bindings = new ControlBindingsCollection(this));
         public BindingContext BindingContext

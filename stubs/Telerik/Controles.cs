@@ -42,7 +42,6 @@ namespace Telerik.WinControls.UI
     {
         public string ThemeName { get; set; }
         public RadElement RootElement { get; } = new RadElement();
-        public string NullText { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -143,7 +142,6 @@ namespace Telerik.WinControls.UI
         public RadDropDownList() { base.DropDownStyle = ComboBoxStyle.DropDown; }
         public string ThemeName { get; set; }
         public RadElement RootElement { get; } = new RadElement();
-        public string NullText { get; set; }
         public new RadDropDownStyle DropDownStyle
         {
             get => base.DropDownStyle == ComboBoxStyle.DropDownList ? RadDropDownStyle.DropDownList : RadDropDownStyle.DropDown;
@@ -173,39 +171,11 @@ namespace Telerik.WinControls.UI
 
     public enum AlertScreenPosition { Manual, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight, Center }
 
-    /// <summary>Alerte de bureau : une petite fenêtre sans bordure qui se ferme seule.</summary>
+    /// <summary>Alerte de bureau (composant posé par le concepteur ; seule sa position est réglée).</summary>
     public class RadDesktopAlert : Component
     {
-        public RadDesktopAlert() { }
         public RadDesktopAlert(IContainer container) { container?.Add(this); }
         public AlertScreenPosition ScreenPosition { get; set; } = AlertScreenPosition.BottomRight;
-        public string CaptionText { get; set; }
-        public string ContentText { get; set; }
-        public Image ContentImage { get; set; }
-        public int AutoCloseDelay { get; set; } = 3;
-        public bool AutoClose { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
-        public bool ShowOptionsButton { get; set; }
-        public bool ShowPinButton { get; set; }
-        public Size FixedSize { get; set; }
-
-        public void Show()
-        {
-            var fen = new Form { FormBorderStyle = FormBorderStyle.FixedToolWindow, ShowInTaskbar = false, TopMost = true, Text = CaptionText ?? "", StartPosition = FormStartPosition.Manual, Size = FixedSize.IsEmpty ? new Size(300, 100) : FixedSize };
-            fen.Controls.Add(new Label { Dock = DockStyle.Fill, Text = ContentText ?? "", Image = ContentImage, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleCenter });
-            Rectangle ecran = Screen.PrimaryScreen.WorkingArea;
-            int x = ScreenPosition.ToString().EndsWith("Left") ? ecran.Left : ScreenPosition.ToString().EndsWith("Right") ? ecran.Right - fen.Width : ecran.Left + (ecran.Width - fen.Width) / 2;
-            int y = ScreenPosition.ToString().StartsWith("Top") ? ecran.Top : ScreenPosition.ToString().StartsWith("Bottom") ? ecran.Bottom - fen.Height : ecran.Top + (ecran.Height - fen.Height) / 2;
-            fen.Location = new Point(x, y);
-            if (AutoClose)
-            {
-                var minuterie = new System.Windows.Forms.Timer { Interval = Math.Max(1, AutoCloseDelay) * 1000 };
-                minuterie.Tick += (s, e) => { minuterie.Dispose(); fen.Close(); };
-                minuterie.Start();
-            }
-            fen.Show();
-        }
-        public void Hide() { }
     }
 
     [Flags] public enum StripViewButtons { None = 0, Scroll = 1, Close = 2, ItemList = 4, LeftScroll = 8, RightScroll = 16, All = 31, Auto = 32 }
@@ -228,7 +198,6 @@ namespace Telerik.WinControls.UI
         public RadElement RootElement { get; } = new RadElement();
         public RadElement GetChildAt(int index) => _bande;
         public RadPageViewPage SelectedPage { get => SelectedTab as RadPageViewPage; set => SelectedTab = value; }
-        public IEnumerable<RadPageViewPage> Pages => TabPages.OfType<RadPageViewPage>();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -236,15 +205,8 @@ namespace Telerik.WinControls.UI
     public class RadPageViewPage : TabPage
     {
         public SizeF ItemSize { get; set; }
-        public string Title { get => Text; set => Text = value; }
     }
 
-    /// <summary>Elément visuel léger (cellule de grille) : texte, image et couleurs.</summary>
-    public class LightVisualElement : RadItem
-    {
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
-        public ContentAlignment ImageAlignment { get; set; }
-        public ContentAlignment TextAlignment { get; set; }
-    }
+    /// <summary>Elément visuel léger (cellule de grille) : son image est dessinée dans la cellule.</summary>
+    public class LightVisualElement : RadItem { }
 }

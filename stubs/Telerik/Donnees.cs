@@ -87,27 +87,10 @@ namespace Telerik.WinControls.Data
         private void Signaler() => Changed?.Invoke(this, EventArgs.Empty);
     }
 
-    public class FilterDescriptorCollection : DescriptorCollection<FilterDescriptor>
-    {
-        public void Remove(string propertyName) { foreach (var f in this.Where(x => x.PropertyName == propertyName).ToList()) Remove(f); }
-        public bool Contains(string propertyName) => this.Any(x => x.PropertyName == propertyName);
-    }
+    public class FilterDescriptorCollection : DescriptorCollection<FilterDescriptor> { }
 
-    public class SortDescriptor
-    {
-        public SortDescriptor() { }
-        public SortDescriptor(string propertyName, ListSortDirection direction) { PropertyName = propertyName; Direction = direction; }
-        public string PropertyName { get; set; }
-        public ListSortDirection Direction { get; set; }
-    }
-
-    /// <summary>Regroupement : les lignes sont rangées selon les propriétés nommées.</summary>
-    public class GroupDescriptor
-    {
-        public GroupDescriptor() { }
-        public GroupDescriptor(string propertyName) { GroupNames.Add(new SortDescriptor(propertyName, ListSortDirection.Ascending)); }
-        public List<SortDescriptor> GroupNames { get; } = new List<SortDescriptor>();
-    }
+    /// <summary>Regroupement sur une propriété (les appelants ne font que vider la collection).</summary>
+    public class GroupDescriptor { }
 
     public class GroupDescriptorCollection : DescriptorCollection<GroupDescriptor> { }
 }

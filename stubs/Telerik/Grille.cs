@@ -24,7 +24,6 @@ namespace Telerik.WinControls.UI
 
         public event EventHandler SelectionChanged;
         public event GridViewCellEventHandler CellDoubleClick;
-        public event GridViewCellEventHandler CellClick;
         public event GridViewBindingCompleteEventHandler DataBindingComplete;
         public event GridViewCollectionChangedEventHandler FilterChanged;
         public event CellFormattingEventHandler CellFormatting;
@@ -46,7 +45,6 @@ namespace Telerik.WinControls.UI
             _dgv.RowHeadersWidth = 24;
             _dgv.SelectionChanged += (s, e) => { if (_silence == 0) SelectionChanged?.Invoke(this, EventArgs.Empty); };
             _dgv.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) CellDoubleClick?.Invoke(this, ArgsCellule(e.RowIndex, e.ColumnIndex)); };
-            _dgv.CellClick += (s, e) => { if (e.RowIndex >= 0) CellClick?.Invoke(this, ArgsCellule(e.RowIndex, e.ColumnIndex)); };
             _dgv.CellFormatting += FormaterCellule;
             _dgv.CellMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) OuvrirMenu(e.RowIndex, e.ColumnIndex); };
             _dgv.ColumnWidthChanged += (s, e) => PlacerFiltres();
@@ -71,18 +69,13 @@ namespace Telerik.WinControls.UI
         public GroupDescriptorCollection GroupDescriptors => MasterTemplate.GroupDescriptors;
         public object DataSource { get => MasterTemplate.DataSource; set => MasterTemplate.DataSource = value; }
         public bool EnableFiltering { get => MasterTemplate.EnableFiltering; set => MasterTemplate.EnableFiltering = value; }
-        public bool EnableGrouping { get => MasterTemplate.EnableGrouping; set => MasterTemplate.EnableGrouping = value; }
-        public bool AutoGenerateColumns { get => MasterTemplate.AutoGenerateColumns; set => MasterTemplate.AutoGenerateColumns = value; }
         public bool MultiSelect { get => _dgv.MultiSelect; set => _dgv.MultiSelect = value; }
         public bool ReadOnly { get => MasterTemplate.ReadOnly; set => MasterTemplate.ReadOnly = value; }
         public bool AutoSizeRows { get => _dgv.AutoSizeRowsMode != DataGridViewAutoSizeRowsMode.None; set => _dgv.AutoSizeRowsMode = value ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None; }
         public bool ShowGroupPanel { get; set; }
         public bool ShowHeaderCellButtons { get => MasterTemplate.ShowHeaderCellButtons; set => MasterTemplate.ShowHeaderCellButtons = value; }
-        public bool AllowAddNewRow { get => MasterTemplate.AllowAddNewRow; set => MasterTemplate.AllowAddNewRow = value; }
-        public bool AllowEditRow { get => MasterTemplate.AllowEditRow; set => MasterTemplate.AllowEditRow = value; }
-        public bool AllowDeleteRow { get => MasterTemplate.AllowDeleteRow; set => MasterTemplate.AllowDeleteRow = value; }
         /// <summary>Le DataGridView qui affiche la grille.</summary>
-        public DataGridView GridViewElement => _dgv;
+        internal DataGridView GridViewElement => _dgv;
 
         public GridViewRowInfo CurrentRow { get => _dgv.CurrentRow?.Tag as GridViewRowInfo; set { if (value != null) LigneCourante(value); } }
         public GridViewSelectedRowsCollection SelectedRows =>
@@ -92,7 +85,6 @@ namespace Telerik.WinControls.UI
         public void EndInit() => MasterTemplate.EndInit();
         public void ClearSelection() => _dgv.ClearSelection();
         public void BestFitColumns() { if (MasterTemplate.AutoSizeColumnsMode != GridViewAutoSizeColumnsMode.Fill) _dgv.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); if (AutoSizeRows) _dgv.AutoResizeRows(); }
-        public void SelectAll() { if (_dgv.MultiSelect) _dgv.SelectAll(); }
 
         #region Affichage
         private IEnumerable<DataGridViewColumn> ColonnesVue => _dgv.Columns.Cast<DataGridViewColumn>();
@@ -220,12 +212,8 @@ namespace Telerik.WinControls.UI
             cellule.RowInfo = ligne;
             cellule.ColumnInfo = colonne;
             cellule.Value = ligne.LireValeur(colonne);
-            cellule.Text = Convert.ToString(e.Value);
             CellFormatting(this, new CellFormattingEventArgs(cellule));
             if (colonne is GridViewImageColumn) e.Value = cellule.Image;
-            else if (cellule.Text != Convert.ToString(e.Value)) { e.Value = cellule.Text; e.FormattingApplied = true; }
-            if (!cellule.ForeColor.IsEmpty) e.CellStyle.ForeColor = cellule.ForeColor;
-            if (!cellule.BackColor.IsEmpty) e.CellStyle.BackColor = cellule.BackColor;
         }
 
         private void DessinerAucuneDonnee(object sender, PaintEventArgs e)

@@ -28,7 +28,6 @@ namespace Telerik.WinControls.UI
         public bool ReadOnly { get; set; }
         public bool EnableExpressionEditor { get; set; }
         public ContentAlignment TextAlignment { get; set; } = ContentAlignment.MiddleLeft;
-        public object Tag { get; set; }
         public int Index => OwnerTemplate?.Columns.IndexOf(this as GridViewDataColumn) ?? -1;
         protected void Changer() => OwnerTemplate?.ColonnesModifiees();
     }
@@ -144,7 +143,6 @@ namespace Telerik.WinControls.UI
         private readonly GridViewTemplate _template;
         internal GridViewColumnCollection(GridViewTemplate template) : base(c => { c.OwnerTemplate = template; template.ColonnesModifiees(); }, c => template.ColonnesModifiees()) { _template = template; }
         public GridViewDataColumn this[string name] => this.FirstOrDefault(c => c.Name == name);
-        public bool Contains(string name) => this[name] != null;
     }
 
     public class GridViewCellInfo
@@ -179,9 +177,7 @@ namespace Telerik.WinControls.UI
         public GridViewCellInfoCollection Cells { get; }
         public GridViewRowCollection ChildRows { get; } = new GridViewRowCollection();
         public bool IsExpanded { get; set; }
-        public object Tag { get; set; }
         public int Index => ViewTemplate?.Rows.IndexOf(this) ?? -1;
-        public RadGridView GridViewElement => ViewTemplate?.Grille;
 
         public bool IsVisible
         {
@@ -249,7 +245,6 @@ namespace Telerik.WinControls.UI
         {
             Columns = new GridViewColumnCollection(this);
             FilterDescriptors.Changed += (s, e) => { Filtrer(); Grille?.FiltreModifie(); };
-            GroupDescriptors.Changed += (s, e) => { Filtrer(); Grille?.AfficherLignes(); };
         }
 
         internal RadGridView Grille { get; set; }
@@ -264,7 +259,6 @@ namespace Telerik.WinControls.UI
         public bool EnableFiltering { get => _enableFiltering; set { _enableFiltering = value; ColonnesModifiees(); } }
         public bool ShowFilteringRow { get => _showFilteringRow; set { _showFilteringRow = value; ColonnesModifiees(); } }
         public bool EnableGrouping { get; set; } = true;
-        public bool EnableSorting { get; set; } = true;
         public bool ShowHeaderCellButtons { get; set; }
         public bool ShowRowHeaderColumn { get; set; } = true;
         public bool ShowTotals { get; set; }
@@ -274,7 +268,6 @@ namespace Telerik.WinControls.UI
         public bool AllowDragToGroup { get; set; } = true;
         public bool AllowEditRow { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public string Caption { get; set; }
         public IGridViewDefinition ViewDefinition { get; set; } = new TableViewDefinition();
 
         public object DataSource
@@ -328,17 +321,8 @@ namespace Telerik.WinControls.UI
 
         internal void Filtrer()
         {
-            IEnumerable<GridViewRowInfo> lignes = Rows.Liste.Where(Retenue);
-            foreach (var g in GroupDescriptors.SelectMany(d => d.GroupNames))
-            {
-                var col = ColonneFiltre(g.PropertyName);
-                Func<GridViewRowInfo, string> cle = r => col != null ? col.Texte(r.LireValeur(col)) : Convert.ToString(Lecture.Valeur(r.DataBoundItem, g.PropertyName));
-                lignes = lignes is IOrderedEnumerable<GridViewRowInfo> o
-                    ? (g.Direction == ListSortDirection.Ascending ? o.ThenBy(cle) : o.ThenByDescending(cle))
-                    : (g.Direction == ListSortDirection.Ascending ? lignes.OrderBy(cle) : lignes.OrderByDescending(cle));
-            }
             ChildRows.Liste.Clear();
-            ChildRows.Liste.AddRange(lignes);
+            ChildRows.Liste.AddRange(Rows.Liste.Where(Retenue));
         }
 
         private bool Retenue(GridViewRowInfo ligne)
@@ -357,7 +341,6 @@ namespace Telerik.WinControls.UI
         public void BeginInit() => _initialisation++;
         public void EndInit() { if (_initialisation > 0) _initialisation--; ColonnesModifiees(); }
         internal bool EnInitialisation => _initialisation > 0;
-        public void Refresh() { Filtrer(); Grille?.Afficher(); }
     }
 
     public class MasterGridViewTemplate : GridViewTemplate { }

@@ -46,15 +46,7 @@ namespace Telerik.WinControls.UI
         public const string BackButtonText = "BackButtonText", NextButtonText = "NextButtonText", CancelButtonText = "CancelButtonText", FinishButtonText = "FinishButtonText", HelpButtonText = "HelpButtonText";
     }
 
-    public class RadWizardLocalizationProvider : LocalizationProvider<RadWizardLocalizationProvider>
-    {
-        private static readonly Dictionary<string, string> _textes = new Dictionary<string, string>
-        {
-            [RadWizardStrings.BackButtonText] = "< Back", [RadWizardStrings.NextButtonText] = "Next >", [RadWizardStrings.CancelButtonText] = "Cancel",
-            [RadWizardStrings.FinishButtonText] = "Finish", [RadWizardStrings.HelpButtonText] = "Help",
-        };
-        protected override IDictionary<string, string> TextesParDefaut => _textes;
-    }
+    public class RadWizardLocalizationProvider : LocalizationProvider<RadWizardLocalizationProvider> { }
 }
 
 namespace Telerik.WinControls.UI.Localization
@@ -103,8 +95,7 @@ namespace Telerik.WinControls.UI.Localization
             [RadGridStringId.NoDataText] = "No data to display", [RadGridStringId.CopyMenuItem] = "Copy",
             [RadGridStringId.SortAscendingMenuItem] = "Sort Ascending", [RadGridStringId.SortDescendingMenuItem] = "Sort Descending",
             [RadGridStringId.ClearSortingMenuItem] = "Clear Sorting", [RadGridStringId.HideMenuItem] = "Hide Column",
-            [RadGridStringId.BestFitMenuItem] = "Best Fit", [RadGridStringId.FilterMenuClearFilters] = "Clear Filter",
-            [RadGridStringId.FilterFunctionContains] = "Contains",
+            [RadGridStringId.BestFitMenuItem] = "Best Fit",
         };
         protected override IDictionary<string, string> TextesParDefaut => _textes;
     }

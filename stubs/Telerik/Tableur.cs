@@ -17,8 +17,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
     {
         private readonly List<Worksheet> _feuilles = new List<Worksheet>();
         public Worksheet Add() { var f = new Worksheet { Name = "Sheet" + (_feuilles.Count + 1) }; _feuilles.Add(f); return f; }
-        public int Count => _feuilles.Count;
-        public Worksheet this[int index] => _feuilles[index];
         public IEnumerator<Worksheet> GetEnumerator() => _feuilles.GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -81,7 +79,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         private readonly Worksheet _feuille;
         internal Columns(Worksheet feuille) { _feuille = feuille; }
         public ColumnSelection this[CellRange range] => new ColumnSelection(_feuille, range.FromIndex.ColumnIndex, range.ToIndex.ColumnIndex);
-        public ColumnSelection this[int columnIndex] => new ColumnSelection(_feuille, columnIndex, columnIndex);
     }
 
     public class ColumnSelection
