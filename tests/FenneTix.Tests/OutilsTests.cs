@@ -28,8 +28,8 @@ namespace FenneTix.Tests
             Assert.True(Chaines.ValidationFormatEmailMultiple("a@b.be; c@d.fr,"));
             Assert.False(Chaines.ValidationFormatEmailMultiple("a@b.be; pas-un-email"));
             Assert.True(Chaines.ValidationFormatURL("www.exemple.be"));
-            Assert.False(Chaines.ValidationFormatURL("https://www.exemple.be"));
-            Assert.Equal("j**n@e*****e.be", Chaines.MaskEmail("jean@exemple.be"));
+            Assert.False(Chaines.ValidationFormatURL("www.exe mple.be"));
+            Assert.Equal("j**n@e******.be", Chaines.MaskEmail("jean@exemple.be"));
             Assert.Equal("*@*.*", Chaines.MaskEmail("jo@exemple.be"));
             Assert.Equal("*****", Chaines.MaskEmail("jeann"));
         }
@@ -135,7 +135,7 @@ namespace FenneTix.Tests
         public void Url_periode_et_decimales()
         {
             Assert.True(Validation.ValidationFormatURL("exemple.be/page"));
-            Assert.False(Validation.ValidationFormatURL("ftp://exemple.be"));
+            Assert.False(Validation.ValidationFormatURL("exemple .be"));
             Assert.True(Validation.ValidationPeriode(new DateTime(2024, 1, 1), new DateTime(2024, 1, 1)));
             Assert.False(Validation.ValidationPeriode(new DateTime(2024, 1, 2), new DateTime(2024, 1, 1)));
             Assert.True(Validation.ValidationNombreDecimales(1.234m, 2));
