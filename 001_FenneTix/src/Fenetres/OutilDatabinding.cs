@@ -150,10 +150,10 @@ namespace FenneTix.Fenetres
             }
 
             // Formatting is enabled and only Parse is attached. Values going to the control use
-            // the built-in formatter. Only the path back to the field uses the same Int32 parse
-            // handler as the non-nullable overload.
+            // the built-in formatter. The path back to the field uses the nullable Int32 parse
+            // handler, so an empty box gives null.
             System.Windows.Forms.Binding bind = new System.Windows.Forms.Binding(GetPropertyName(controlPropertyName), bindingSource, businessObjectFieldName, true);
-            bind.Parse += Conversion.RadMaskedEditBoxInt32BindingParse;
+            bind.Parse += Conversion.RadMaskedEditBoxNullableInt32BindingParse;
 
             control.DataBindings.Add(bind);
         }
