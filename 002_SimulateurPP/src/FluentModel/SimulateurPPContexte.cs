@@ -4,7 +4,6 @@ using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using FenneTix.Erreur;
-using FenneTix.Divers.Entite;
 
 namespace SimulateurPP.FluentModel
 {
@@ -416,7 +415,7 @@ namespace SimulateurPP.FluentModel
                 // again to get the entities to remove.
                 total = Query.ToList().Count;
 
-                RemoveRange(Query);
+                RemoveRange((IEnumerable<object>)Query);
 
                 // Sauvegarde shows its own dialog on failure and does not throw. total is returned
                 // whatever the save outcome.
@@ -460,10 +459,10 @@ namespace SimulateurPP.FluentModel
 
             FenErreur ferr = new FenErreur(
                 Titre: titre,
-                Resume: resume,
-                InfosComplementaires: details,
-                req: SQLQuery,
-                e: excp);
+                MessageUtilisateur: resume,
+                MessageTechnique: details,
+                InfoComplementaire: SQLQuery,
+                Exception: excp);
 
             ferr.ShowDialog();
             ferr.Dispose();
