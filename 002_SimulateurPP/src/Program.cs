@@ -90,8 +90,8 @@ namespace SimulateurPP
                             hint.AddAttachment(strPathFileToAttach);
                         }
 
-                        // Si une exception est en cours, on l'affiche
-                        if (sentryEvent.Exception != null)
+                        // Si une exception est en cours, on l'affiche (sauf le rapport "manuel" envoyé depuis la fenêtre d'erreur)
+                        if (sentryEvent.Exception != null && !sentryEvent.Tags.ContainsKey("Rapport"))
                         {
                             string UserMessage = sentryEvent.Exception?.Message ?? string.Empty;
                             string TechMessage = sentryEvent.Exception?.Message ?? string.Empty;
