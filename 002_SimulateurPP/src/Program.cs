@@ -20,8 +20,9 @@ namespace SimulateurPP
         static void Main()
         {
             // A zero timeout makes a second copy fail at once and fall through, so Main returns
-            // without showing any window.
-            if (mutex.WaitOne(TimeSpan.Zero, true))
+            // without showing any window. Under Mono a named mutex does not span processes, so
+            // another running copy is also looked for by its process name.
+            if (mutex.WaitOne(TimeSpan.Zero, true) && System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName).Length == 1)
             {
                 SessionSimulateurPP.Initialisation();
 
@@ -35,7 +36,7 @@ namespace SimulateurPP
 
                 SentrySdk.Init(o =>
                 {
-                    o.Dsn = "<SENTRY_DSN>";
+                    o.Dsn = SessionSimulateurPP.Configuration["Sentry:Dsn"];
 
                     // When configuring for the first time, to see what the SDK is doing:
                     o.Debug = false;
@@ -89,8 +90,8 @@ namespace SimulateurPP
                             hint.AddAttachment(strPathFileToAttach);
                         }
 
-                        // Si une exception est en cours, on l'affiche
-                        if (sentryEvent.Exception != null)
+                        // Si une exception est en cours, on l'affiche (sauf le rapport "manuel" envoyé depuis la fenêtre d'erreur)
+                        if (sentryEvent.Exception != null && !sentryEvent.Tags.ContainsKey("Rapport"))
                         {
                             string UserMessage = sentryEvent.Exception?.Message ?? string.Empty;
                             string TechMessage = sentryEvent.Exception?.Message ?? string.Empty;
@@ -104,7 +105,7 @@ namespace SimulateurPP
                                 if (sentryEvent.Extra.ContainsKey("EF Tech Message")) { TechMessage = sentryEvent.Extra["EF Tech Message"].ToString(); }
                             }
 
-                            FenErreurTalnovik fenErreurTalnovik = new FenErreurTalnovik(sentryEvent.Exception, UserMessage, TechMessage, sentryEvent.EventId);
+                            FenneTix.Erreur.FenErreur fenErreurTalnovik = new FenneTix.Erreur.FenErreur("Erreur technique", UserMessage, TechMessage, sentryEvent.EventId.ToString(), sentryEvent.Exception);
 
                             // Modal: the event is not returned, and so not sent, until the user
                             // closes the dialog.
