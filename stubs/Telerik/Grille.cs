@@ -21,6 +21,7 @@ namespace Telerik.WinControls.UI
         private readonly Panel _filtres = new Panel { Dock = DockStyle.Top, Height = 24, Visible = false };
         private int _silence;
         private bool _depuisEditeur;
+        private Tuple<string, ListSortDirection> _tri;
 
         public event EventHandler SelectionChanged;
         public event GridViewCellEventHandler CellDoubleClick;
@@ -46,12 +47,23 @@ namespace Telerik.WinControls.UI
             _dgv.SelectionChanged += (s, e) => { if (_silence == 0) SelectionChanged?.Invoke(this, EventArgs.Empty); };
             _dgv.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) CellDoubleClick?.Invoke(this, ArgsCellule(e.RowIndex, e.ColumnIndex)); };
             _dgv.CellFormatting += FormaterCellule;
-            _dgv.CellMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) OuvrirMenu(e.RowIndex, e.ColumnIndex); };
+            _dgv.MouseUp += (s, e) =>
+            {
+                var zone = _dgv.HitTest(e.X, e.Y);
+                if (e.Button == MouseButtons.Right && (zone.Type == DataGridViewHitTestType.Cell || zone.Type == DataGridViewHitTestType.ColumnHeader)) OuvrirMenu(zone.RowIndex, zone.ColumnIndex);
+            };
             _dgv.ColumnWidthChanged += (s, e) => PlacerFiltres();
             _dgv.ColumnDisplayIndexChanged += (s, e) => PlacerFiltres();
             _dgv.Scroll += (s, e) => PlacerFiltres();
             _dgv.SizeChanged += (s, e) => PlacerFiltres();
             _dgv.Paint += DessinerAucuneDonnee;
+            // Un tri par l'en-tête range aussi ChildRows (ordre exporté) et survit au rechargement.
+            _dgv.Sorted += (s, e) =>
+            {
+                _tri = Tuple.Create(_dgv.SortedColumn.Name, _dgv.SortOrder == SortOrder.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
+                ChildRows.Liste.Clear();
+                ChildRows.Liste.AddRange(_dgv.Rows.Cast<DataGridViewRow>().Select(r => (GridViewRowInfo)r.Tag));
+            };
             // Mono ne signale pas les largeurs recalculées en mode Fill : les zones de filtre suivent au dessin.
             _dgv.Paint += (s, e) => PlacerFiltres();
             Controls.Add(_dgv);
@@ -142,6 +154,7 @@ namespace Telerik.WinControls.UI
             }
             _dgv.Rows.AddRange(vues.ToArray());
             foreach (DataGridViewRow vue in _dgv.Rows) ((GridViewRowInfo)vue.Tag).Vue = vue;
+            if (_tri != null && _dgv.Columns[_tri.Item1] != null) _dgv.Sort(_dgv.Columns[_tri.Item1], _tri.Item2);
             var reprise = courante != null && courante.Vue != null ? courante : ChildRows.FirstOrDefault(l => l.IsVisible);
             if (reprise != null) LigneCourante(reprise);
             foreach (var l in selection) if (l.Vue != null && MultiSelect) l.Vue.Selected = true;
@@ -242,7 +255,7 @@ namespace Telerik.WinControls.UI
                     {
                         menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.SortAscendingMenuItem), () => _dgv.Sort(vue, ListSortDirection.Ascending)));
                         menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.SortDescendingMenuItem), () => _dgv.Sort(vue, ListSortDirection.Descending)));
-                        menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.ClearSortingMenuItem), AfficherLignes));
+                        menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.ClearSortingMenuItem), () => { _tri = null; MasterTemplate.Filtrer(); AfficherLignes(); }));
                     }
                     menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.HideMenuItem), () => col.IsVisible = false));
                     menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.BestFitMenuItem), () => vue.Width = vue.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true)));
