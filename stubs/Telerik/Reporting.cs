@@ -1,4 +1,4 @@
-// Stand-in for Telerik Reporting (InstanceReportSource, IReportDocument, ReportProcessor): prints a report document's pages through System.Drawing.Printing.
+// Stand-in for Telerik Reporting (InstanceReportSource, IReportDocument, ReportProcessor): prints a report document's text on the given printer through System.Drawing.Printing.
 using System.Drawing.Printing;
 
 namespace Telerik.Reporting
