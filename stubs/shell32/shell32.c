@@ -54,6 +54,9 @@ int32_t SHGetKnownFolderPath(const void *rfid, uint32_t dwFlags, void *hToken, u
     if (!chemin) return E_OUTOFMEMORY;
     strcpy(chemin, home);
     strcat(chemin, "/Downloads");
+    /* Créé s'il manque, dossiers parents compris. */
+    for (char *p = chemin + 1; *p; p++)
+        if (*p == '/') { *p = 0; mkdir(chemin, 0755); *p = '/'; }
     mkdir(chemin, 0755);
 
     *ppszPath = utf16(chemin);
