@@ -32,10 +32,14 @@ GRANT ALL PRIVILEGES ON `simulateurpp%`.* TO 'simulateurpp'@'localhost';
 GRANT ALL PRIVILEGES ON `simulateurpp%`.* TO 'simulateurpp'@'127.0.0.1';
 FLUSH PRIVILEGES;
 SQL
-# Native stand-in for shell32's SHGetKnownFolderPath (copied beside SimulateurPP.exe by the build).
+# Native stand-in for shell32's SHGetKnownFolderPath: copied beside SimulateurPP.exe by the build, and
+# installed in /usr/local/lib for the test runner, which runs a shadow copy of SimulateurPP.exe.
 ici="$(cd "$(dirname "$0")" && pwd)"
 so="$ici/stubs/shell32/bin/libshell32.so"
 if [ ! -f "$so" ] || [ "$ici/stubs/shell32/shell32.c" -nt "$so" ]; then
   mkdir -p "$(dirname "$so")"
   gcc -shared -fPIC -O2 -o "$so" "$ici/stubs/shell32/shell32.c"
+fi
+if ! cmp -s "$so" /usr/local/lib/libshell32.so; then
+  install -m 755 "$so" /usr/local/lib/libshell32.so && ldconfig
 fi
