@@ -81,7 +81,7 @@ namespace SimulateurPP.Tests
             SessionSimulateurPP.Initialisation();
             // Le dossier de téléchargements (stand-in shell32) est ~/Downloads: HOME pointe ici sur un dossier temporaire
             string lHome = Environment.GetEnvironmentVariable("HOME");
-            string lTemp = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string lTemp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             Environment.SetEnvironmentVariable("HOME", lTemp);
             try
             {
@@ -132,7 +132,9 @@ namespace SimulateurPP.Tests
                     RadMaskedEditBox lChamp = (RadMaskedEditBox)lFen.Controls[lNom];
                     lChamp.Focus();
                     lChamp.Text = "4321.50";
-                    Champ<RadButton>(lFen, "btnEnregistrer").PerformClick();
+                    RadButton lEnregistrer = Champ<RadButton>(lFen, "btnEnregistrer");
+                    lEnregistrer.Focus();
+                    lEnregistrer.PerformClick();
                     Assert.Equal(DialogResult.OK, lFen.DialogResult);
                 }
                 Assert.Equal(4321.50m, SessionSimulateurPP.ChargementParametreApplicationToDecimal(lNom));

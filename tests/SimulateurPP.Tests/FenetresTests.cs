@@ -56,12 +56,9 @@ namespace SimulateurPP.Tests
         /// <summary>Saisie d'un dossier puis Enregistrer</summary>
         private static void SaisieDossier(FenDossier fenetre, Action<RadTextBox, RadDropDownList, RadCheckBox> saisie)
         {
-            RadTextBox lNom = Champ<RadTextBox>(fenetre, "txtNom");
-            lNom.Focus();
-            saisie(lNom, Champ<RadDropDownList>(fenetre, "ddlCotisationType"), Champ<RadCheckBox>(fenetre, "chkActif"));
-            RadButton lEnregistrer = Champ<RadButton>(fenetre, "btnEnregistrer");
-            lEnregistrer.Focus();
-            lEnregistrer.PerformClick();
+            saisie(Champ<RadTextBox>(fenetre, "txtNom"), Champ<RadDropDownList>(fenetre, "ddlCotisationType"), Champ<RadCheckBox>(fenetre, "chkActif"));
+            fenetre.ValidateChildren();
+            Champ<RadButton>(fenetre, "btnEnregistrer").PerformClick();
         }
 
         [Fact]
@@ -75,7 +72,7 @@ namespace SimulateurPP.Tests
                 SaisieDossier(lFen, (nom, type, actif) => { });
                 Assert.NotEqual("", lErreurs.GetError(Champ<RadTextBox>(lFen, "txtNom")));
                 Assert.NotEqual("", lErreurs.GetError(Champ<RadDropDownList>(lFen, "ddlCotisationType")));
-                SaisieDossier(lFen, (nom, type, actif) => { nom.Text = lNom; type.Focus(); type.SelectedIndex = 0; });
+                SaisieDossier(lFen, (nom, type, actif) => { nom.Text = lNom; type.SelectedIndex = 0; });
                 Assert.Equal(DialogResult.OK, lFen.DialogResult);
             }
             int lID;
@@ -87,7 +84,7 @@ namespace SimulateurPP.Tests
             using (FenDossier lFen = new FenDossier())
             {
                 lFen.Show();
-                SaisieDossier(lFen, (nom, type, actif) => { nom.Text = lNom; type.Focus(); type.SelectedIndex = 0; });
+                SaisieDossier(lFen, (nom, type, actif) => { nom.Text = lNom; type.SelectedIndex = 0; });
                 Assert.Equal(DialogResult.None, lFen.DialogResult);
                 Assert.NotEqual("", Champ<ErrorProvider>(lFen, "FenModeleErrorProvider").GetError(Champ<RadTextBox>(lFen, "txtNom")));
             }
@@ -95,7 +92,7 @@ namespace SimulateurPP.Tests
             using (FenDossier lFen = new FenDossier(lID, FenêtreModeOuverture.Modification))
             {
                 lFen.Show();
-                SaisieDossier(lFen, (nom, type, actif) => { actif.Focus(); actif.Checked = false; });
+                SaisieDossier(lFen, (nom, type, actif) => { actif.Checked = false; });
                 Assert.Equal(DialogResult.OK, lFen.DialogResult);
             }
             using (FenDossierRecherche lFen = new FenDossierRecherche())
