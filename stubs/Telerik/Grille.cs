@@ -12,19 +12,19 @@ namespace Telerik.WinControls.UI
     /// <summary>
     /// Grille : le modèle (MasterTemplate) tient colonnes, lignes et filtres ; un DataGridView
     /// non lié affiche les lignes retenues. Avec EnableFiltering, une ligne de filtres (une zone
-    /// par colonne) est posée sous les en-têtes et écrit des FilterDescriptor.
+    /// par colonne, alignée sur elle) est posée au-dessus des en-têtes et écrit des FilterDescriptor.
     /// </summary>
     public class RadGridView : Control, ISupportInitialize
     {
         private readonly DataGridView _dgv = new VueGrille();
         private readonly List<Control> _editeurs = new List<Control>();
+        private readonly Panel _filtres = new Panel { Dock = DockStyle.Top, Height = 24, Visible = false };
         private int _silence;
         private bool _depuisEditeur;
-        private int _hauteurEntete = 24;
+        private Tuple<string, ListSortDirection> _tri;
 
         public event EventHandler SelectionChanged;
         public event GridViewCellEventHandler CellDoubleClick;
-        public event GridViewCellEventHandler CellClick;
         public event GridViewBindingCompleteEventHandler DataBindingComplete;
         public event GridViewCollectionChangedEventHandler FilterChanged;
         public event CellFormattingEventHandler CellFormatting;
@@ -46,15 +46,28 @@ namespace Telerik.WinControls.UI
             _dgv.RowHeadersWidth = 24;
             _dgv.SelectionChanged += (s, e) => { if (_silence == 0) SelectionChanged?.Invoke(this, EventArgs.Empty); };
             _dgv.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) CellDoubleClick?.Invoke(this, ArgsCellule(e.RowIndex, e.ColumnIndex)); };
-            _dgv.CellClick += (s, e) => { if (e.RowIndex >= 0) CellClick?.Invoke(this, ArgsCellule(e.RowIndex, e.ColumnIndex)); };
             _dgv.CellFormatting += FormaterCellule;
-            _dgv.CellMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) OuvrirMenu(e.RowIndex, e.ColumnIndex); };
+            _dgv.MouseUp += (s, e) =>
+            {
+                var zone = _dgv.HitTest(e.X, e.Y);
+                if (e.Button == MouseButtons.Right && (zone.Type == DataGridViewHitTestType.Cell || zone.Type == DataGridViewHitTestType.ColumnHeader)) OuvrirMenu(zone.RowIndex, zone.ColumnIndex);
+            };
             _dgv.ColumnWidthChanged += (s, e) => PlacerFiltres();
             _dgv.ColumnDisplayIndexChanged += (s, e) => PlacerFiltres();
             _dgv.Scroll += (s, e) => PlacerFiltres();
             _dgv.SizeChanged += (s, e) => PlacerFiltres();
             _dgv.Paint += DessinerAucuneDonnee;
+            // Un tri par l'en-tête range aussi ChildRows (ordre exporté) et survit au rechargement.
+            _dgv.Sorted += (s, e) =>
+            {
+                _tri = Tuple.Create(_dgv.SortedColumn.Name, _dgv.SortOrder == SortOrder.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
+                ChildRows.Liste.Clear();
+                ChildRows.Liste.AddRange(_dgv.Rows.Cast<DataGridViewRow>().Select(r => (GridViewRowInfo)r.Tag));
+            };
+            // Mono ne signale pas les largeurs recalculées en mode Fill : les zones de filtre suivent au dessin.
+            _dgv.Paint += (s, e) => PlacerFiltres();
             Controls.Add(_dgv);
+            Controls.Add(_filtres);
         }
 
         public MasterGridViewTemplate MasterTemplate { get; } = new MasterGridViewTemplate();
@@ -68,18 +81,13 @@ namespace Telerik.WinControls.UI
         public GroupDescriptorCollection GroupDescriptors => MasterTemplate.GroupDescriptors;
         public object DataSource { get => MasterTemplate.DataSource; set => MasterTemplate.DataSource = value; }
         public bool EnableFiltering { get => MasterTemplate.EnableFiltering; set => MasterTemplate.EnableFiltering = value; }
-        public bool EnableGrouping { get => MasterTemplate.EnableGrouping; set => MasterTemplate.EnableGrouping = value; }
-        public bool AutoGenerateColumns { get => MasterTemplate.AutoGenerateColumns; set => MasterTemplate.AutoGenerateColumns = value; }
         public bool MultiSelect { get => _dgv.MultiSelect; set => _dgv.MultiSelect = value; }
         public bool ReadOnly { get => MasterTemplate.ReadOnly; set => MasterTemplate.ReadOnly = value; }
         public bool AutoSizeRows { get => _dgv.AutoSizeRowsMode != DataGridViewAutoSizeRowsMode.None; set => _dgv.AutoSizeRowsMode = value ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None; }
         public bool ShowGroupPanel { get; set; }
         public bool ShowHeaderCellButtons { get => MasterTemplate.ShowHeaderCellButtons; set => MasterTemplate.ShowHeaderCellButtons = value; }
-        public bool AllowAddNewRow { get => MasterTemplate.AllowAddNewRow; set => MasterTemplate.AllowAddNewRow = value; }
-        public bool AllowEditRow { get => MasterTemplate.AllowEditRow; set => MasterTemplate.AllowEditRow = value; }
-        public bool AllowDeleteRow { get => MasterTemplate.AllowDeleteRow; set => MasterTemplate.AllowDeleteRow = value; }
         /// <summary>Le DataGridView qui affiche la grille.</summary>
-        public DataGridView GridViewElement => _dgv;
+        internal DataGridView GridViewElement => _dgv;
 
         public GridViewRowInfo CurrentRow { get => _dgv.CurrentRow?.Tag as GridViewRowInfo; set { if (value != null) LigneCourante(value); } }
         public GridViewSelectedRowsCollection SelectedRows =>
@@ -89,7 +97,6 @@ namespace Telerik.WinControls.UI
         public void EndInit() => MasterTemplate.EndInit();
         public void ClearSelection() => _dgv.ClearSelection();
         public void BestFitColumns() { if (MasterTemplate.AutoSizeColumnsMode != GridViewAutoSizeColumnsMode.Fill) _dgv.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); if (AutoSizeRows) _dgv.AutoResizeRows(); }
-        public void SelectAll() { if (_dgv.MultiSelect) _dgv.SelectAll(); }
 
         #region Affichage
         private IEnumerable<DataGridViewColumn> ColonnesVue => _dgv.Columns.Cast<DataGridViewColumn>();
@@ -136,7 +143,7 @@ namespace Telerik.WinControls.UI
             var selection = SelectedRows.ToList();
             var courante = CurrentRow;
             _silence++;
-            foreach (var l in Rows) l.Vue = null;
+            foreach (DataGridViewRow vue in _dgv.Rows) ((GridViewRowInfo)vue.Tag).Vue = null;
             _dgv.Rows.Clear();
             var vues = new List<DataGridViewRow>();
             foreach (var l in ChildRows)
@@ -147,6 +154,7 @@ namespace Telerik.WinControls.UI
             }
             _dgv.Rows.AddRange(vues.ToArray());
             foreach (DataGridViewRow vue in _dgv.Rows) ((GridViewRowInfo)vue.Tag).Vue = vue;
+            if (_tri != null && _dgv.Columns[_tri.Item1] != null) _dgv.Sort(_dgv.Columns[_tri.Item1], _tri.Item2);
             var reprise = courante != null && courante.Vue != null ? courante : ChildRows.FirstOrDefault(l => l.IsVisible);
             if (reprise != null) LigneCourante(reprise);
             foreach (var l in selection) if (l.Vue != null && MultiSelect) l.Vue.Selected = true;
@@ -217,12 +225,8 @@ namespace Telerik.WinControls.UI
             cellule.RowInfo = ligne;
             cellule.ColumnInfo = colonne;
             cellule.Value = ligne.LireValeur(colonne);
-            cellule.Text = Convert.ToString(e.Value);
             CellFormatting(this, new CellFormattingEventArgs(cellule));
             if (colonne is GridViewImageColumn) e.Value = cellule.Image;
-            else if (cellule.Text != Convert.ToString(e.Value)) { e.Value = cellule.Text; e.FormattingApplied = true; }
-            if (!cellule.ForeColor.IsEmpty) e.CellStyle.ForeColor = cellule.ForeColor;
-            if (!cellule.BackColor.IsEmpty) e.CellStyle.BackColor = cellule.BackColor;
         }
 
         private void DessinerAucuneDonnee(object sender, PaintEventArgs e)
@@ -251,7 +255,7 @@ namespace Telerik.WinControls.UI
                     {
                         menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.SortAscendingMenuItem), () => _dgv.Sort(vue, ListSortDirection.Ascending)));
                         menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.SortDescendingMenuItem), () => _dgv.Sort(vue, ListSortDirection.Descending)));
-                        menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.ClearSortingMenuItem), AfficherLignes));
+                        menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.ClearSortingMenuItem), () => { _tri = null; MasterTemplate.Filtrer(); AfficherLignes(); }));
                     }
                     menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.HideMenuItem), () => col.IsVisible = false));
                     menu.Items.Add(Element(textes.GetLocalizedString(RadGridStringId.BestFitMenuItem), () => vue.Width = vue.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true)));
@@ -285,10 +289,9 @@ namespace Telerik.WinControls.UI
 
         private void ConstruireFiltres()
         {
-            foreach (var ed in _editeurs) { _dgv.Controls.Remove(ed); ed.Dispose(); }
+            foreach (var ed in _editeurs) { _filtres.Controls.Remove(ed); ed.Dispose(); }
             _editeurs.Clear();
-            _dgv.ColumnHeadersHeight = FiltresVisibles ? 2 * _hauteurEntete : _hauteurEntete;
-            _dgv.ColumnHeadersDefaultCellStyle.Alignment = FiltresVisibles ? DataGridViewContentAlignment.TopLeft : DataGridViewContentAlignment.MiddleLeft;
+            _filtres.Visible = FiltresVisibles;
             if (!FiltresVisibles) return;
             foreach (var c in Columns.Where(x => x.AllowFiltering && !(x is GridViewImageColumn)))
             {
@@ -298,7 +301,7 @@ namespace Telerik.WinControls.UI
                 if (ed is CheckBox cb) cb.CheckStateChanged += (s, e) => FiltreSaisi(c, cb.CheckState == CheckState.Indeterminate ? null : (object)(cb.CheckState == CheckState.Checked));
                 else ed.TextChanged += (s, e) => FiltreSaisi(c, ed.Text == "" ? null : ed.Text);
                 _editeurs.Add(ed);
-                _dgv.Controls.Add(ed);
+                _filtres.Controls.Add(ed);
             }
             SynchroniserFiltres();
             PlacerFiltres();
@@ -336,12 +339,15 @@ namespace Telerik.WinControls.UI
 
         private void PlacerFiltres()
         {
+            // Abscisse de chaque colonne : en-tête des lignes, puis largeurs des colonnes visibles dans l'ordre affiché.
+            int x = (_dgv.RowHeadersVisible ? _dgv.RowHeadersWidth : 0) - _dgv.HorizontalScrollingOffset;
+            var positions = new Dictionary<DataGridViewColumn, int>();
+            foreach (var vue in ColonnesVue.Where(c => c.Visible).OrderBy(c => c.DisplayIndex)) { positions[vue] = x; x += vue.Width; }
             foreach (var ed in _editeurs)
             {
                 var vue = _dgv.Columns[((GridViewDataColumn)ed.Tag).Name];
-                Rectangle r = vue != null && vue.Visible ? _dgv.GetColumnDisplayRectangle(vue.Index, true) : Rectangle.Empty;
-                ed.Visible = r.Width > 4;
-                if (ed.Visible) ed.Bounds = new Rectangle(r.X + 2, _hauteurEntete + 1, r.Width - 4, _hauteurEntete - 3);
+                ed.Visible = vue != null && positions.ContainsKey(vue) && vue.Width > 4;
+                if (ed.Visible) ed.Bounds = new Rectangle(positions[vue] + 1, 1, vue.Width - 2, _filtres.Height - 2);
             }
         }
         #endregion
