@@ -30,6 +30,7 @@ namespace SimulateurPP
             // This replaces the grid text provider for the whole application, so every RadGridView
             // created afterwards shows its texts in French.
             LocalizationProvider<RadGridLocalizationProvider>.CurrentProvider = new RadGridViewFR();
+            LocalizationProvider<RadMessageLocalizationProvider>.CurrentProvider = new RadMessageBoxFR();
         }
 
         /// <summary>

@@ -14,15 +14,26 @@ namespace SimulateurPP
         private static Mutex mutex = new Mutex(true, "{44B8A394-45CC-4F6D-BEEA-1B76666297E4}");
 
         /// <summary>
+        /// Under Mono a named mutex does not span processes: a lock held on a file of the temp
+        /// folder does, until the process ends.
+        /// </summary>
+        private static FileStream verrou = new FileStream(Path.Combine(Path.GetTempPath(), "{44B8A394-45CC-4F6D-BEEA-1B76666297E4}.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+
+        private static bool VerrouInstance()
+        {
+            try { verrou.Lock(0, 1); return true; }
+            catch (IOException) { return false; }
+        }
+
+        /// <summary>
         /// Point d'entrée principal de l'application.
         /// </summary>
         [STAThread]
         static void Main()
         {
             // A zero timeout makes a second copy fail at once and fall through, so Main returns
-            // without showing any window. Under Mono a named mutex does not span processes, so
-            // another running copy is also looked for by its process name.
-            if (mutex.WaitOne(TimeSpan.Zero, true) && System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName).Length == 1)
+            // without showing any window.
+            if (mutex.WaitOne(TimeSpan.Zero, true) && VerrouInstance())
             {
                 SessionSimulateurPP.Initialisation();
 
