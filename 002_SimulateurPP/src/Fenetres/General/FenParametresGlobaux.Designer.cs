@@ -22,7 +22,7 @@ namespace SimulateurPP.Fenetres.General
             // btnEnregistrer
             // 
             this.btnEnregistrer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnEnregistrer.Location = new System.Drawing.Point(119, 532);
+            this.btnEnregistrer.Location = new System.Drawing.Point(314, 296);
             this.btnEnregistrer.Name = "btnEnregistrer";
             this.btnEnregistrer.Size = new System.Drawing.Size(110, 24);
             this.btnEnregistrer.Text = "Enregistrer";
@@ -33,7 +33,7 @@ namespace SimulateurPP.Fenetres.General
             this.btnFermer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnFermer.CausesValidation = false;
             this.btnFermer.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnFermer.Location = new System.Drawing.Point(235, 532);
+            this.btnFermer.Location = new System.Drawing.Point(430, 296);
             this.btnFermer.Name = "btnFermer";
             this.btnFermer.Size = new System.Drawing.Size(110, 24);
             this.btnFermer.Text = "Fermer";
@@ -42,7 +42,7 @@ namespace SimulateurPP.Fenetres.General
             // FenParametresGlobaux
             // 
             this.CancelButton = this.btnFermer;
-            this.ClientSize = new System.Drawing.Size(357, 568);
+            this.ClientSize = new System.Drawing.Size(552, 332);
             this.Controls.Add(this.btnEnregistrer);
             this.Controls.Add(this.btnFermer);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

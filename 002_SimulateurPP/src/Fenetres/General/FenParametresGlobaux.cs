@@ -24,6 +24,7 @@ namespace SimulateurPP.Fenetres.General
         }
 
         private List<ParametreValeur> _Parametres = new List<ParametreValeur>();
+        private int _PositionX = 0;
         private int _PositionY = 12;
 
         public FenParametresGlobaux()
@@ -36,27 +37,30 @@ namespace SimulateurPP.Fenetres.General
             AjoutGroupe("Indépendant à titre principal");
             AjoutChamp("Montant", ApplicationParametreNom.CotiSocPrincipalMontant);
             AjoutChamp("Limite maximale", ApplicationParametreNom.CotiSocPrincipalLimiteMax);
-            AjoutChamp("Pourcentage après la limite", ApplicationParametreNom.CotiSocPrincipalPourcentageApresLimiteMax);
+            AjoutChamp("% après la limite", ApplicationParametreNom.CotiSocPrincipalPourcentageApresLimiteMax);
             AjoutGroupe("Indépendant à titre complémentaire");
             AjoutChamp("Montant", ApplicationParametreNom.CotiSocAccessoireMontant);
             AjoutChamp("Limite minimale", ApplicationParametreNom.CotiSocAccessoireLimiteMin);
             AjoutChamp("Montant avant la limite", ApplicationParametreNom.CotiSocAccessoireMontantAvantLimite);
-            AjoutChamp("Pourcentage après la limite", ApplicationParametreNom.CotiSocAccessoirePourcentageApresLimiteMax);
+            AjoutChamp("% après la limite", ApplicationParametreNom.CotiSocAccessoirePourcentageApresLimiteMax);
+            // Deuxième colonne
+            _PositionX = 275;
+            _PositionY = 12;
             AjoutGroupe("Conjoint aidant");
             AjoutChamp("Montant", ApplicationParametreNom.CotiSocConjointMontant);
             AjoutChamp("Limite maximale", ApplicationParametreNom.CotiSocConjointLimiteMax);
-            AjoutChamp("Pourcentage après la limite", ApplicationParametreNom.CotiSocConjointPourcentageApresLimiteMax);
+            AjoutChamp("% après la limite", ApplicationParametreNom.CotiSocConjointPourcentageApresLimiteMax);
             AjoutGroupe("Pensionné");
             AjoutChamp("Limite minimale", ApplicationParametreNom.CotiSocPensionneLimiteMin);
             AjoutChamp("Limite maximale", ApplicationParametreNom.CotiSocPensionneLimiteMax);
-            AjoutChamp("Pourcentage après la limite", ApplicationParametreNom.CotiSocPensionnePourcentageApresLimiteMax);
+            AjoutChamp("% après la limite", ApplicationParametreNom.CotiSocPensionnePourcentageApresLimiteMax);
             AjoutGroupe("Tous les types");
             AjoutChamp("Montant maximal annuel", ApplicationParametreNom.CotiSocMontantMaxAnnuel);
         }
 
         private void AjoutGroupe(string titre)
         {
-            Controls.Add(new RadLabel { Text = titre, Location = new System.Drawing.Point(12, _PositionY + 6), Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold) });
+            Controls.Add(new RadLabel { Text = titre, Location = new System.Drawing.Point(_PositionX + 12, _PositionY + 6), Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold) });
             _PositionY += 30;
         }
 
@@ -66,12 +70,12 @@ namespace SimulateurPP.Fenetres.General
         private void AjoutChamp(string libelle, string parametreNom)
         {
             ParametreValeur lParametre = new ParametreValeur { Nom = parametreNom, Valeur = SessionSimulateurPP.ChargementParametreApplicationToDecimal(parametreNom) };
-            RadMaskedEditBox lChamp = new RadMaskedEditBox { Name = parametreNom, Culture = new System.Globalization.CultureInfo("en-US"), Mask = "F2", MaskType = MaskType.Numeric, TextMaskFormat = MaskFormat.IncludeLiterals, Location = new System.Drawing.Point(220, _PositionY), Size = new System.Drawing.Size(125, 20) };
+            RadMaskedEditBox lChamp = new RadMaskedEditBox { Name = parametreNom, Culture = new System.Globalization.CultureInfo("en-US"), Mask = "F2", MaskType = MaskType.Numeric, TextMaskFormat = MaskFormat.IncludeLiterals, Location = new System.Drawing.Point(_PositionX + 165, _PositionY), Size = new System.Drawing.Size(100, 20) };
             Binding lBinding = new Binding("Text", lParametre, "Valeur");
             lBinding.Parse += new ConvertEventHandler(Conversion.RadMaskedEditBoxDecimalBindingParse);
             lBinding.Format += new ConvertEventHandler(Conversion.RadMaskedEditBoxDecimalBindingFormat);
             lChamp.DataBindings.Add(lBinding);
-            Controls.Add(new RadLabel { Text = libelle, Location = new System.Drawing.Point(24, _PositionY + 2) });
+            Controls.Add(new RadLabel { Text = libelle, Location = new System.Drawing.Point(_PositionX + 24, _PositionY + 2) });
             Controls.Add(lChamp);
             _Parametres.Add(lParametre);
             _PositionY += 26;
