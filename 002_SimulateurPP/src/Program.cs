@@ -142,6 +142,9 @@ namespace SimulateurPP
                 // Routes UI-thread exceptions to Windows Forms' handling instead of ending the
                 // process; this must be set before Application.Run creates the main window.
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                // Under Mono, Windows Forms' own handling prints the exception and ends the process:
+                // the exception goes to Sentry instead, whose BeforeSend shows the error window.
+                Application.ThreadException += (sender, e) => SentrySdk.CaptureException(e.Exception);
 
                 Application.Run(new FenPrincipale());
 
