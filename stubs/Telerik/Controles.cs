@@ -11,6 +11,19 @@ namespace Telerik.WinControls.UI
         public RadElement RootElement { get; } = new RadElement();
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>
+        /// Touches vues par la fenêtre avant ses contrôles (une grille garderait F2 pour elle) :
+        /// les raccourcis de la barre de commandes.
+        /// </summary>
+        internal event KeyEventHandler Raccourci;
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            var e = new KeyEventArgs(keyData);
+            Raccourci?.Invoke(this, e);
+            return e.Handled || base.ProcessCmdKey(ref msg, keyData);
+        }
     }
 
     public class RadButton : Button, ISupportInitialize

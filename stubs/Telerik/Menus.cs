@@ -122,11 +122,11 @@ namespace Telerik.WinControls.UI
 
     /// <summary>
     /// Barre de commandes : ses rangées de bandes sont des ToolStrip empilés. Les raccourcis des
-    /// boutons sont écoutés sur la fenêtre qui la contient (KeyPreview).
+    /// boutons sont écoutés sur la fenêtre qui la contient, avant ses contrôles (RadForm.Raccourci).
     /// </summary>
     public class RadCommandBar : Panel, ISupportInitialize
     {
-        private Form _fenetre;
+        private RadForm _fenetre;
         public RadCommandBar() { Rows = new RadCollection<CommandBarRowElement>(r => { r.Barre = this; Afficher(); }, r => { r.Barre = null; Afficher(); }); }
         public RadCollection<CommandBarRowElement> Rows { get; }
         public string ThemeName { get; set; }
@@ -146,12 +146,11 @@ namespace Telerik.WinControls.UI
         {
             base.OnHandleCreated(e);
             Afficher();
-            Form fenetre = FindForm();
+            RadForm fenetre = FindForm() as RadForm;
             if (fenetre == null || fenetre == _fenetre) return;
-            if (_fenetre != null) _fenetre.KeyDown -= FenetreKeyDown;
+            if (_fenetre != null) _fenetre.Raccourci -= FenetreKeyDown;
             _fenetre = fenetre;
-            _fenetre.KeyPreview = true;
-            _fenetre.KeyDown += FenetreKeyDown;
+            _fenetre.Raccourci += FenetreKeyDown;
         }
 
         private void FenetreKeyDown(object sender, KeyEventArgs e)
@@ -167,7 +166,7 @@ namespace Telerik.WinControls.UI
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && _fenetre != null) _fenetre.KeyDown -= FenetreKeyDown;
+            if (disposing && _fenetre != null) _fenetre.Raccourci -= FenetreKeyDown;
             base.Dispose(disposing);
         }
         public void BeginInit() { }
