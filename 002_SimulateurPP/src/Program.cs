@@ -55,6 +55,9 @@ namespace SimulateurPP
                     o.TracesSampleRate = 1.0;
                     o.AutoSessionTracking = true;
                     o.IsGlobalModeEnabled = true;
+                    // The manual report sent from the error window carries the exception that this
+                    // automatic report has just captured: only the same event is dropped as a duplicate.
+                    o.DeduplicateMode = DeduplicateMode.SameEvent;
 
                     // Runs on every event before it is sent: it attaches a capture of the whole
                     // virtual screen, shows the error dialog when an exception is present, then
