@@ -170,7 +170,16 @@ namespace Telerik.WinControls.UI
     public class RadCalendar : MonthCalendar, ISupportInitialize
     {
         public event EventHandler SelectionChanged;
-        public RadCalendar() { MaxSelectionCount = 1; DateChanged += (s, e) => SelectionChanged?.Invoke(this, EventArgs.Empty); }
+        public RadCalendar()
+        {
+            MaxSelectionCount = 1;
+            // Un jour choisi par l'utilisateur (DateChanged viendrait aussi du changement de mois).
+            DateSelected += (s, e) => SelectionChanged?.Invoke(this, EventArgs.Empty);
+            // Mono dessine jours et noms de jours avec LineLimit dans des cases de la hauteur de la police,
+            // plus basses que sa ligne de texte : rien ne s'affichait.
+            if (typeof(MonthCalendar).GetField("centered_format", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) is StringFormat format)
+                format.FormatFlags &= ~StringFormatFlags.LineLimit;
+        }
         public string ThemeName { get; set; }
         public bool AllowFishEye { get; set; }
         public bool ShowRowHeaders { get => ShowWeekNumbers; set => ShowWeekNumbers = value; }
