@@ -36,6 +36,16 @@ namespace Telerik.WinControls.UI
         public ContentAlignment TextAlignment { get => TextAlign; set => TextAlign = value; }
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>De taille fixée, le texte reste sur une ligne (sans retour à la ligne, comme le RadLabel).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (AutoSize) { base.OnPaint(e); return; }
+            int a = (int)TextAlign;
+            TextFormatFlags f = TextFormatFlags.SingleLine | ((a & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : (a & 0x444) != 0 ? TextFormatFlags.Right : 0)
+                | ((a & 0x70) != 0 ? TextFormatFlags.VerticalCenter : (a & 0x700) != 0 ? TextFormatFlags.Bottom : 0);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, f);
+        }
     }
 
     public class RadTextBox : TextBox, ISupportInitialize
