@@ -22,7 +22,7 @@ case "${1:-start}" in
   stop)
     for s in "${serveurs[@]}"; do
       f="$run/${s%%:*}.pid"
-      [ -f "$f" ] && { kill "$(cat "$f")" 2>/dev/null || true; rm -f "$f"; }
+      if [ -f "$f" ]; then kill "$(cat "$f")" 2>/dev/null || true; rm -f "$f"; fi
     done ;;
   status)
     for s in "${serveurs[@]}"; do
