@@ -255,7 +255,7 @@ namespace MySql.EntityFrameworkCore
         public MySQLHistoryRepository(HistoryRepositoryDependencies dependencies) : base(dependencies) { }
 
         protected override string ExistsSql
-            => "SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = DATABASE() AND table_name = '" + TableName + "'";
+            => "SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = DATABASE() AND table_name = " + Dependencies.TypeMappingSource.GetMapping(typeof(string)).GenerateSqlLiteral(TableName);
 
         protected override bool InterpretExistsResult(object value) => Convert.ToInt64(value) != 0;
 

@@ -172,6 +172,15 @@ namespace Telerik.WinControls.UI
         }
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>
+        /// Une liste sans choix ne valide rien : la liaison de Mono pousserait ce vide (null) dans
+        /// la valeur liée même non modifiée, et un int refusé garderait le focus dans la liste.
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (SelectedIndex >= 0) base.OnValidating(e);
+        }
     }
 
     public enum HeaderNavigationMode { None, Zoom, PopUpView }

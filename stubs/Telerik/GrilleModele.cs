@@ -68,7 +68,6 @@ namespace Telerik.WinControls.UI
     {
         public GridViewDecimalColumn() { }
         public GridViewDecimalColumn(string fieldName) : base(fieldName) { }
-        public int DecimalPlaces { get; set; } = 2;
     }
     public class GridViewCheckBoxColumn : GridViewDataColumn
     {

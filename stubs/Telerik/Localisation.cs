@@ -5,11 +5,10 @@ namespace Telerik.WinControls.Localization
     public abstract class LocalizationProvider<T> where T : LocalizationProvider<T>
     {
         private static T _current;
-        public static event EventHandler CurrentProviderChanged;
         public static T CurrentProvider
         {
             get => _current ?? (_current = (T)Activator.CreateInstance(typeof(T)));
-            set { _current = value; CurrentProviderChanged?.Invoke(null, EventArgs.Empty); }
+            set => _current = value;
         }
         /// <summary>Texte par défaut (anglais) pour un identifiant ; vide s'il n'est pas connu.</summary>
         public virtual string GetLocalizedString(string id) => TextesParDefaut.TryGetValue(id, out var t) ? t : string.Empty;

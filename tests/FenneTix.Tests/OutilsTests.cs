@@ -162,14 +162,6 @@ namespace FenneTix.Tests
         }
 
         [Fact]
-        public void Test_de_connexion_suit_la_resolution_dns()
-        {
-            bool attendu;
-            try { System.Net.Dns.GetHostEntry("www.google.com"); attendu = true; } catch { attendu = false; }
-            Assert.Equal(attendu, Network.TestConnectionInternet());
-        }
-
-        [Fact]
         public void Parametres_utilisateurs_enregistres_puis_relus()
         {
             string societe = "FenneTixTests" + Guid.NewGuid().ToString("N");

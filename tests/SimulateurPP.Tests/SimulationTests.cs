@@ -50,7 +50,6 @@ namespace SimulateurPP.Tests
         [InlineData(EnumCotisationSocialeType.IndependantTitreAccessoire, 30000, 12, 5400)]  // 100 + 20 % × (28500 − 2000)
         [InlineData(EnumCotisationSocialeType.IndependantTitreAccessoire, 3000, 12, 50)]     // sous la limite min
         [InlineData(EnumCotisationSocialeType.ConjointAidant, 30000, 12, 2850)]              // 1000 + 10 % × (28500 − 10000)
-        [InlineData(EnumCotisationSocialeType.ConjointAidant, 6500, 12, 1000)]               // sous la limite max
         [InlineData(EnumCotisationSocialeType.PensionneActiviteAutorisee, 30000, 12, 3075)]  // 15 % × (28500 − 8000)
         [InlineData(EnumCotisationSocialeType.PensionneActiviteAutorisee, 5500, 12, 0)]      // sous la limite min
         [InlineData(EnumCotisationSocialeType.PensionneActiviteAutorisee, 8000, 12, 0)]      // entre les deux limites

@@ -102,7 +102,7 @@ namespace SimulateurPP.Fenetres.Dossier
             this.txtNom.MaxLength = 255;
             this.txtNom.Name = "txtNom";
             this.txtNom.Size = new System.Drawing.Size(379, 20);
-            this.txtNom.TabIndex = 24;
+            this.txtNom.TabIndex = 27;
             // 
             // btnEnregistrer
             // 

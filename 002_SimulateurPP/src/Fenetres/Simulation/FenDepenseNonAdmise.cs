@@ -263,7 +263,7 @@ namespace SimulateurPP.Fenetres.Simulation
             this.ddlTaux.Location = new Point(78, 10);
             this.ddlTaux.Name = "ddlTaux";
             this.ddlTaux.Size = new Size(106, 20);
-            this.ddlTaux.TabIndex = 79;
+            this.ddlTaux.TabIndex = 29;
             this.ddlTaux.ValueMember = "ID";
             // 
             // lblCategorie
