@@ -89,13 +89,20 @@ namespace SimulateurPP.Tests
                 Assert.True(lDb.Sauvegarde());
             }
 
-            // Le bénéfice changé dans la fenêtre: la cotisation est recalculée avec les dépenses relues
+            // Le bénéfice puis le type changés dans la fenêtre: la cotisation est recalculée avec les dépenses relues
             using (var lFen = new FenSimulation(lSimulation.ID, FenêtreModeOuverture.Modification))
             {
                 lFen.Show();
                 RadMaskedEditBox lBenefice = Champ<RadMaskedEditBox>(lFen, "txtBenefice");
                 lBenefice.Focus();
                 lBenefice.Text = "40000.00";
+                RadDropDownList lType = Champ<RadDropDownList>(lFen, "ddlCotisationType");
+                lType.Focus();
+                RadLabel lCotisation = Champ<RadLabel>(lFen, "lblCotiSocCalculeValeur");
+                Assert.Equal("6,700.00 EUR", lCotisation.Text);   // 3000 + 20 % × (38500 − 20000)
+                // Le type seul changé: la cotisation est recalculée au titre accessoire
+                lType.SelectedValue = (int)EnumCotisationSocialeType.IndependantTitreAccessoire;
+                Assert.Equal("7,400.00 EUR", lCotisation.Text);
                 Enregistrer(lFen);
                 Assert.Equal(DialogResult.OK, lFen.DialogResult);
             }
@@ -103,7 +110,8 @@ namespace SimulateurPP.Tests
             {
                 Simulation lRelue = lDb.Simulation.Single(x => x.ID == lSimulation.ID);
                 Assert.Equal(40000m, lRelue.Benefice);
-                Assert.Equal(6700m, lRelue.CotiSocCalcule);   // 3000 + 20 % × (38500 − 20000)
+                Assert.Equal((int)EnumCotisationSocialeType.IndependantTitreAccessoire, lRelue.CotisationSocialeTypeID);
+                Assert.Equal(7400m, lRelue.CotiSocCalcule);   // 100 + 20 % × (38500 − 2000)
                 Assert.Equal(2500m, lRelue.CotiSocPaye);
                 Assert.Equal(2, lDb.DepenseNonAdmise.Count(x => x.SimulationID == lSimulation.ID));
             }

@@ -105,6 +105,8 @@ namespace SimulateurPP.Fenetres.Simulation
 
             bsSimulation.DataSource = _Simulation;
             _Simulation.SimulationChanged += Simulation_SimulationChanged;
+            // Le type de cotisation ne lève pas SimulationChanged: son changement recalcule aussi
+            _Simulation.PropertyChanged += (sender, e) => { if (e.PropertyName == "CotisationSocialeTypeID") Calcul(); };
         }
 
         private void InitialisationChamps()
