@@ -13,16 +13,17 @@ namespace Telerik.WinControls.UI
         public void EndInit() { }
 
         /// <summary>
-        /// Touches vues par la fenêtre avant ses contrôles (une grille garderait F2 pour elle) :
-        /// les raccourcis de la barre de commandes.
+        /// Centrée sur sa parente, la fenêtre reste dans la zone de travail de l'écran, comme sous .NET
+        /// (Mono la centre au-delà du bord).
         /// </summary>
-        internal event KeyEventHandler Raccourci;
-
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override void OnShown(EventArgs e)
         {
-            var e = new KeyEventArgs(keyData);
-            Raccourci?.Invoke(this, e);
-            return e.Handled || base.ProcessCmdKey(ref msg, keyData);
+            if (StartPosition == FormStartPosition.CenterParent)
+            {
+                Rectangle zone = Screen.FromControl(this).WorkingArea;
+                Location = new Point(Math.Max(zone.Left, Math.Min(Left, zone.Right - Width)), Math.Max(zone.Top, Math.Min(Top, zone.Bottom - Height)));
+            }
+            base.OnShown(e);
         }
     }
 

@@ -30,7 +30,12 @@ namespace Telerik.WinControls.UI
         public event CellFormattingEventHandler CellFormatting;
         public event ContextMenuOpeningEventHandler ContextMenuOpening;
 
-        private class VueGrille : DataGridView { public VueGrille() { DoubleBuffered = true; } }
+        private class VueGrille : DataGridView
+        {
+            public VueGrille() { DoubleBuffered = true; }
+            /// <summary>Un clic reprend le focus, que Mono laisse perdu après un dialogue modal quand la grille était le contrôle actif.</summary>
+            protected override void OnMouseDown(MouseEventArgs e) { if (!Focused) Focus(); base.OnMouseDown(e); }
+        }
 
         public RadGridView()
         {

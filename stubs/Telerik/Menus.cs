@@ -122,11 +122,12 @@ namespace Telerik.WinControls.UI
 
     /// <summary>
     /// Barre de commandes : ses rangées de bandes sont des ToolStrip empilés. Les raccourcis des
-    /// boutons sont écoutés sur la fenêtre qui la contient, avant ses contrôles (RadForm.Raccourci).
+    /// boutons sont lus avant tout contrôle (filtre de messages) pour la fenêtre qui la contient, quel
+    /// que soit le contrôle qui a le focus, même aucun (Mono le perd parfois après un dialogue modal :
+    /// la fenêtre active reçoit alors la touche).
     /// </summary>
-    public class RadCommandBar : Panel, ISupportInitialize
+    public class RadCommandBar : Panel, ISupportInitialize, IMessageFilter
     {
-        private RadForm _fenetre;
         public RadCommandBar() { Rows = new RadCollection<CommandBarRowElement>(r => { r.Barre = this; Afficher(); }, r => { r.Barre = null; Afficher(); }); }
         public RadCollection<CommandBarRowElement> Rows { get; }
         public string ThemeName { get; set; }
@@ -146,27 +147,26 @@ namespace Telerik.WinControls.UI
         {
             base.OnHandleCreated(e);
             Afficher();
-            RadForm fenetre = FindForm() as RadForm;
-            if (fenetre == null || fenetre == _fenetre) return;
-            if (_fenetre != null) _fenetre.Raccourci -= FenetreKeyDown;
-            _fenetre = fenetre;
-            _fenetre.Raccourci += FenetreKeyDown;
+            Application.RemoveMessageFilter(this);
+            Application.AddMessageFilter(this);
         }
 
-        private void FenetreKeyDown(object sender, KeyEventArgs e)
+        public bool PreFilterMessage(ref Message m)
         {
-            if (e.Handled || !Visible) return;
+            const int WM_KEYDOWN = 0x100;
+            if (m.Msg != WM_KEYDOWN || !Visible || FindForm() != (FromChildHandle(m.HWnd)?.FindForm() ?? Form.ActiveForm)) return false;
+            Keys touches = ((Keys)(int)m.WParam & Keys.KeyCode) | ModifierKeys;
             var bouton = Rows.SelectMany(r => r.Strips).SelectMany(s => s.Items).OfType<CommandBarButton>()
-                .FirstOrDefault(b => b.EstActif && b.Shortcuts.Any(r => r.IsMatch(e.KeyData)));
-            if (bouton == null) return;
-            e.Handled = true;
-            e.SuppressKeyPress = true;
-            bouton.PerformClick();
+                .FirstOrDefault(b => b.EstActif && b.Shortcuts.Any(r => r.IsMatch(touches)));
+            if (bouton == null) return false;
+            // Hors de la boucle de messages gardée : l'erreur passe au gestionnaire de l'application.
+            try { bouton.PerformClick(); } catch (Exception ex) { Application.OnThreadException(ex); }
+            return true;
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && _fenetre != null) _fenetre.Raccourci -= FenetreKeyDown;
+            if (disposing) Application.RemoveMessageFilter(this);
             base.Dispose(disposing);
         }
         public void BeginInit() { }
