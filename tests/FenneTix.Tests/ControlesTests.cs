@@ -5,6 +5,9 @@ using Telerik.Reporting;
 using Telerik.WinControls.UI;
 using static FenneTix.Fenetres.OutilDatabinding;
 
+// Les contrôles Mono (X11) ne se créent pas sans risque sur plusieurs fils à la fois.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace FenneTix.Tests
 {
     public class ControlesTests
