@@ -1,6 +1,8 @@
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
+using System.Reflection;
 using FenneTix.Controles;
+using FenneTix.Traductions;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 
@@ -78,6 +80,74 @@ namespace FenneTix.Tests
                 Assert.Single(grille.SelectedRows);
                 Assert.Equal(1, ((Taux)grille.SelectedRows[0].DataBoundItem).ID);
             }
+        }
+
+        public class Depense
+        {
+            public int ID { get; set; }
+            public string Libelle { get; set; }
+        }
+
+        [Fact]
+        public void ExportChildXLS_garde_les_colonnes_enfant_de_meme_nom_ou_de_meme_titre_que_le_parent()
+        {
+            using (var form = new Form())
+            {
+                var grille = Grille(form);
+                grille.DataSource = Donnees();
+                // L'enfant a aussi une colonne ColID, et une colonne titrée "Nom" comme celle du parent.
+                var enfant = new GridViewTemplate { AutoGenerateColumns = false };
+                enfant.Columns.Add(new GridViewTextBoxColumn { Name = "ColID", FieldName = "ID", HeaderText = "ID" });
+                enfant.Columns.Add(new GridViewTextBoxColumn { Name = "ColLibelle", FieldName = "Libelle", HeaderText = "Nom" });
+                grille.Templates.Add(enfant);
+                enfant.DataSource = new List<Depense> { new Depense { ID = 10, Libelle = "Ticket" } };
+                // Le stand-in ne relie pas les lignes filles à leur parent : on les attache comme une grille hiérarchique.
+                var filles = (List<GridViewRowInfo>)typeof(GridViewRowCollection).GetField("Liste", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grille.ChildRows[0].ChildRows);
+                filles.AddRange(enfant.Rows);
+                string dossier = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+                Directory.CreateDirectory(dossier);
+                string fichier = RadGridTools.ExportChildXLS(grille, dossier, "enfants.xlsx", false);
+
+                using (var doc = SpreadsheetDocument.Open(fichier, false))
+                {
+                    var lignes = doc.WorkbookPart.WorksheetParts.Single().Worksheet.Descendants<Row>()
+                        .Select(r => r.Elements<Cell>().Select(c => c.InnerText).ToArray()).ToList();
+                    Assert.Equal(new[] { "ID", "Nom", "Taux", "Actif", "ID", "Nom" }, lignes[0]);
+                    Assert.Equal(new[] { "1", "Repas", "31", "True", "10", "Ticket" }, lignes[1]);
+                }
+                Directory.Delete(dossier, true);
+            }
+        }
+
+        [Fact]
+        public void RadGridViewAddin_alimente_depuis_un_autre_fil_touche_la_selection_sur_le_fil_de_la_grille()
+        {
+            using (var form = new Form())
+            {
+                var grille = Grille(form);
+                var addin = new RadGridViewAddin(grille, "ColID");
+                addin.DataSource = Donnees();
+                grille.Rows[0].IsCurrent = true;
+                int filGrille = Thread.CurrentThread.ManagedThreadId;
+                var fils = new List<int>();
+                grille.SelectionChanged += (s, e) => fils.Add(Thread.CurrentThread.ManagedThreadId);
+
+                var chargement = Task.Run(() => addin.DataSource = Donnees().OrderByDescending(t => t.ID).ToList());
+                var limite = DateTime.Now.AddSeconds(10);
+                while (!chargement.IsCompleted && DateTime.Now < limite) { Application.DoEvents(); Thread.Sleep(10); }
+
+                Assert.True(chargement.IsCompleted);
+                chargement.Wait();
+                Assert.NotEmpty(fils);
+                Assert.All(fils, f => Assert.Equal(filGrille, f));
+                Assert.Equal(1, ((Taux)grille.SelectedRows.Single().DataBoundItem).ID);
+            }
+        }
+
+        [Fact]
+        public void RadGridViewFR_traduit_la_regle_n_est_pas_entre_deux_valeurs()
+        {
+            Assert.Equal("n'est pas compris entre [Valeur1] et [Valeur2]", new RadGridViewFR().GetLocalizedString("is not between [Value1] and [Value2]"));
         }
 
         [Fact]

@@ -85,7 +85,9 @@ namespace FenneTix.Controles
 			string filename = System.IO.Path.Combine(directoryName, fileName);
 
 			System.Data.DataTable tb = new System.Data.DataTable();
-			List<string> lsColumnNames = new List<string>();
+			// Colonnes déjà créées, reconnues par leur objet colonne : une colonne du parent et une de
+			// l'enfant portant le même nom restent deux colonnes.
+			List<GridViewColumn> lsColumns = new List<GridViewColumn>();
 
 			// Calcul du binding avec l'output
 			foreach (GridViewRowInfo lRow in lGrid.ChildRows)
@@ -101,42 +103,42 @@ namespace FenneTix.Controles
 
 					foreach (GridViewCellInfo lCell in lRow.Cells.Cast<GridViewCellInfo>())
 					{
-						// Columns are created the first time a name appears and are titled by
-						// HeaderText. Two columns with the same header text cannot both be added
-						// to the DataTable.
-						if (!lsColumnNames.Contains(lCell.ColumnInfo.Name))
+						// Columns are created the first time a grid column appears and are titled
+						// by HeaderText through the caption: the DataTable names them itself
+						// (Column1, Column2...), so two columns may share the same header text.
+						if (!lsColumns.Contains(lCell.ColumnInfo))
 						{
 							// DataTable columns cannot be typed as Nullable<T>, so a nullable grid
 							// column (for example int?) is declared with its underlying type
 							// (int).
 							if (lGrid.Columns[lCell.ColumnInfo.Name].DataType.GenericTypeArguments == null || lGrid.Columns[lCell.ColumnInfo.Name].DataType.GenericTypeArguments.Count() == 0)
 							{
-								tb.Columns.Add(lCell.ColumnInfo.HeaderText, lGrid.Columns[lCell.ColumnInfo.Name].DataType);
+								tb.Columns.Add(null, lGrid.Columns[lCell.ColumnInfo.Name].DataType).Caption = lCell.ColumnInfo.HeaderText;
 							}
 							else
 							{
-								tb.Columns.Add(lCell.ColumnInfo.HeaderText, lGrid.Columns[lCell.ColumnInfo.Name].DataType.GenericTypeArguments[0]);
+								tb.Columns.Add(null, lGrid.Columns[lCell.ColumnInfo.Name].DataType.GenericTypeArguments[0]).Caption = lCell.ColumnInfo.HeaderText;
 							}
-							lsColumnNames.Add(lCell.ColumnInfo.Name);
+							lsColumns.Add(lCell.ColumnInfo);
 						}
 						lRecordvalues.Add(lCell.Value);
 					}
 
 					foreach (GridViewCellInfo lCell in lRowChild.Cells.Cast<GridViewCellInfo>())
 					{
-						if (!lsColumnNames.Contains(lCell.ColumnInfo.Name))
+						if (!lsColumns.Contains(lCell.ColumnInfo))
 						{
 							// Child columns are always looked up in the first child template,
 							// whatever template the child row belongs to.
 							if (lGrid.Templates[0].Columns[lCell.ColumnInfo.Name].DataType.GenericTypeArguments == null || lGrid.Templates[0].Columns[lCell.ColumnInfo.Name].DataType.GenericTypeArguments.Count() == 0)
 							{
-								tb.Columns.Add(lCell.ColumnInfo.HeaderText, lGrid.Templates[0].Columns[lCell.ColumnInfo.Name].DataType);
+								tb.Columns.Add(null, lGrid.Templates[0].Columns[lCell.ColumnInfo.Name].DataType).Caption = lCell.ColumnInfo.HeaderText;
 							}
 							else
 							{
-								tb.Columns.Add(lCell.ColumnInfo.HeaderText, lGrid.Templates[0].Columns[lCell.ColumnInfo.Name].DataType.GenericTypeArguments[0]);
+								tb.Columns.Add(null, lGrid.Templates[0].Columns[lCell.ColumnInfo.Name].DataType.GenericTypeArguments[0]).Caption = lCell.ColumnInfo.HeaderText;
 							}
-							lsColumnNames.Add(lCell.ColumnInfo.Name);
+							lsColumns.Add(lCell.ColumnInfo);
 						}
 						lRecordvalues.Add(lCell.Value);
 					}
@@ -156,7 +158,7 @@ namespace FenneTix.Controles
 			int j = 0;
 			foreach (DataColumn dtcolumn in tb.Columns)
 			{
-				sheet.Cells[0, j++].SetValue(dtcolumn.ColumnName);
+				sheet.Cells[0, j++].SetValue(dtcolumn.Caption);
 			}
 			// Rows: 
 			int i = 1;
@@ -282,6 +284,7 @@ namespace FenneTix.Controles
 			string lColumnType = "GridViewColumn";
 			if (column is GridViewTextBoxColumn) lColumnType = "GridViewTextBoxColumn";
 			else if (column is GridViewDateTimeColumn) lColumnType = "GridViewDateTimeColumn";
+			else if (column is GridViewMultiComboBoxColumn) lColumnType = "GridViewMultiComboBoxColumn";
 			else if (column is GridViewComboBoxColumn) lColumnType = "GridViewComboBoxColumn";
 			else if (column is GridViewBrowseColumn) lColumnType = "GridViewBrowseColumn";
 			else if (column is GridViewCalculatorColumn) lColumnType = "GridViewCalculatorColumn";
@@ -292,7 +295,6 @@ namespace FenneTix.Controles
 			else if (column is GridViewHyperlinkColumn) lColumnType = "GridViewHyperlinkColumn";
 			else if (column is GridViewImageColumn) lColumnType = "GridViewImageColumn";
 			else if (column is GridViewMaskBoxColumn) lColumnType = "GridViewMaskBoxColumn";
-			else if (column is GridViewMultiComboBoxColumn) lColumnType = "GridViewMultiComboBoxColumn";
 			else if (column is GridViewRatingColumn) lColumnType = "GridViewRatingColumn";
 
 			return lColumnType;
@@ -452,6 +454,8 @@ namespace FenneTix.Controles
 		/// </summary>
 		private void SaveSelection()
 		{
+			// Les lignes de la grille ne se lisent que sur le fil de l'interface.
+			if (_Grid != null && _Grid.InvokeRequired) { _Grid.Invoke(new MethodInvoker(SaveSelection)); return; }
 			_Selection = new List<object>();
 			if (_Grid != null && !string.IsNullOrEmpty(_IdentityColumnName))
 			{
@@ -475,6 +479,8 @@ namespace FenneTix.Controles
 		/// </summary>
 		private void RestoreSelection()
 		{
+			// Les lignes de la grille ne se sélectionnent que sur le fil de l'interface.
+			if (_Grid != null && _Grid.InvokeRequired) { _Grid.Invoke(new MethodInvoker(RestoreSelection)); return; }
 			if (_Grid != null && _Selection.Count > 0 && !string.IsNullOrEmpty(_IdentityColumnName))
 			{
 				bool lFirst = true;
@@ -597,6 +603,7 @@ namespace FenneTix.Controles
 			string lColumnType = "GridViewColumn";
 			if (column is GridViewTextBoxColumn) lColumnType = "GridViewTextBoxColumn";
 			else if (column is GridViewDateTimeColumn) lColumnType = "GridViewDateTimeColumn";
+			else if (column is GridViewMultiComboBoxColumn) lColumnType = "GridViewMultiComboBoxColumn";
 			else if (column is GridViewComboBoxColumn) lColumnType = "GridViewComboBoxColumn";
 			else if (column is GridViewBrowseColumn) lColumnType = "GridViewBrowseColumn";
 			else if (column is GridViewCalculatorColumn) lColumnType = "GridViewCalculatorColumn";
@@ -607,7 +614,6 @@ namespace FenneTix.Controles
 			else if (column is GridViewHyperlinkColumn) lColumnType = "GridViewHyperlinkColumn";
 			else if (column is GridViewImageColumn) lColumnType = "GridViewImageColumn";
 			else if (column is GridViewMaskBoxColumn) lColumnType = "GridViewMaskBoxColumn";
-			else if (column is GridViewMultiComboBoxColumn) lColumnType = "GridViewMultiComboBoxColumn";
 			else if (column is GridViewRatingColumn) lColumnType = "GridViewRatingColumn";
 
 			return lColumnType;

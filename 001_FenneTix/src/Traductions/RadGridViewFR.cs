@@ -53,7 +53,7 @@ namespace FenneTix.Traductions
                 case RadGridStringId.FilterOperatorLessThanOrEqualTo: return "EstPlusPetitOuEgal";
                 case RadGridStringId.FilterOperatorNoFilter: return "Aucun filtre";
                 case RadGridStringId.FilterOperatorNotBetween: return "N'est pas entre";
-                case RadGridStringId.FilterOperatorNotEqualTo: return "N'est égal";
+                case RadGridStringId.FilterOperatorNotEqualTo: return "N'est pas égal";
                 case RadGridStringId.FilterOperatorNotIsEmpty: return "N'est pas vide";
                 case RadGridStringId.FilterOperatorNotIsNull: return "N'est pas nul";
                 case RadGridStringId.FilterOperatorStartsWith: return "Commence par";
@@ -162,7 +162,7 @@ namespace FenneTix.Traductions
                 case "is less than [Value1]": return "est inférieur à [Valeur1]";
                 case "is less than or equal to [Value1]": return "est inférieur ou égal à [Valeur1]";
                 case "is between [Value1] and [Value2]": return "est compris entre [Valeur1] et [Valeur2]";
-                case "is not between [Value1] and [Value1]": return "n'est pas compris entre [Valeur1] et [Valeur1]";
+                case "is not between [Value1] and [Value2]": return "n'est pas compris entre [Valeur1] et [Valeur2]";
                 case RadGridStringId.ConditionalFormattingLblFormat: return "Format";
                 case RadGridStringId.ConditionalFormattingBtnExpression: return "Editeur d'expression";
                 case RadGridStringId.ConditionalFormattingTextBoxExpression: return "Expression";
