@@ -181,8 +181,8 @@ namespace FenneTix
 				{
 					return DialogResult.Abort;
 				}
-				ApplicationMessageConfirmationBox dlg = new ApplicationMessageConfirmationBox(applicationMessages, caption, buttons, defaultButton);
-				// This blocks until a button or Escape closes the form.
+				using ApplicationMessageConfirmationBox dlg = new ApplicationMessageConfirmationBox(applicationMessages, caption, buttons, defaultButton);
+				// This blocks until a button or Escape closes the form, which is then disposed.
 				return dlg.ShowDialog();
 			}
 			

@@ -34,9 +34,10 @@ namespace FenneTix
 
         public static bool ValidationFormatEmail(string Email, bool EspaceVirgulePointVirguleAccepte = true )
         {
-            // Both patterns must match the whole string, ignore case and accept no spaces; only
-            // the false branch also allows ';' and ',' in the local part. Null input throws.
-            if (EspaceVirgulePointVirguleAccepte)
+            // Both patterns must match the whole string and ignore case; only the second, taken
+            // when the flag is true (the default), also allows spaces, ';' and ',' in the local
+            // part. Null input throws.
+            if (!EspaceVirgulePointVirguleAccepte)
             {
                 return Regex.IsMatch(Email,
                 @"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z",
@@ -46,7 +47,7 @@ namespace FenneTix
             else
             {
                 return Regex.IsMatch(Email,
-            @"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~s;,-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~s;,-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z",
+            @"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~\s;,-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~\s;,-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z",
             RegexOptions.IgnoreCase);
             }
 
@@ -72,11 +73,11 @@ namespace FenneTix
 
         public static bool ValidationFormatURL(string URL)
         {
-            if (!URL.StartsWith("http://"))
+            if (!URL.StartsWith("http://") && !URL.StartsWith("https://"))
                 URL = "http://" + URL;
 
             Uri validatedUri;
-            return Uri.TryCreate(URL, UriKind.Absolute, out validatedUri) && validatedUri.Scheme == Uri.UriSchemeHttp;
+            return Uri.TryCreate(URL, UriKind.Absolute, out validatedUri) && (validatedUri.Scheme == Uri.UriSchemeHttp || validatedUri.Scheme == Uri.UriSchemeHttps);
         }
 
         public static string Base64Encode(string plainText)

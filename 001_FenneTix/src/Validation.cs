@@ -6,12 +6,12 @@ namespace FenneTix
     {
         public static bool ValidationFormatURL(string URL)
         {
-            if (!URL.StartsWith("http://"))
+            if (!URL.StartsWith("http://") && !URL.StartsWith("https://"))
             {
                 URL = "http://" + URL;
             }
             return Uri.TryCreate(URL, UriKind.Absolute, out Uri uriResult)
-            && uriResult.Scheme == Uri.UriSchemeHttp;
+            && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
         }
 
         public static bool ValidationPeriode(DateTime DateDebut, DateTime DateFin)

@@ -108,6 +108,29 @@ namespace FenneTix.Tests
             }
         }
 
+        public class Fenetre : FenneTix.Fenetre.FenModeleStandard
+        {
+            public void Lier(BindingSource bs, object source) => AssignBindingSource(bs, source);
+        }
+
+        [Fact]
+        public void Source_nulle_vide_la_liaison_sans_toucher_la_liste_liee()
+        {
+            var liste = new List<Element> { new Element { ID = 1 } };
+            var tableau = new[] { new Element { ID = 2 } };
+            using (var fenetre = new Fenetre())
+            {
+                var bs = new BindingSource();
+                fenetre.Lier(bs, liste);
+                fenetre.Lier(bs, null);
+                Assert.Empty(bs);
+                Assert.Single(liste);
+                fenetre.Lier(bs, tableau);
+                fenetre.Lier(bs, null);
+                Assert.Empty(bs);
+            }
+        }
+
         public class Rapport : IReportDocument { }
 
         [Fact]

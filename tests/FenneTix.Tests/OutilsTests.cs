@@ -23,11 +23,13 @@ namespace FenneTix.Tests
         public void Emails_et_urls()
         {
             Assert.True(Chaines.ValidationFormatEmail("jean.dupont@exemple.be"));
-            Assert.False(Chaines.ValidationFormatEmail("jean dupont@exemple.be"));
+            Assert.False(Chaines.ValidationFormatEmail("jean dupont@exemple.be", false));
             Assert.False(Chaines.ValidationFormatEmail("jean@"));
             Assert.True(Chaines.ValidationFormatEmailMultiple("a@b.be; c@d.fr,"));
             Assert.False(Chaines.ValidationFormatEmailMultiple("a@b.be; pas-un-email"));
             Assert.True(Chaines.ValidationFormatURL("www.exemple.be"));
+            Assert.True(Chaines.ValidationFormatURL("https://www.exemple.be"));
+            Assert.False(Chaines.ValidationFormatURL("https://www.exe mple.be"));
             Assert.False(Chaines.ValidationFormatURL("www.exe mple.be"));
             Assert.Equal("j**n@e******.be", Chaines.MaskEmail("jean@exemple.be"));
             Assert.Equal("*@*.*", Chaines.MaskEmail("jo@exemple.be"));
@@ -135,6 +137,8 @@ namespace FenneTix.Tests
         public void Url_periode_et_decimales()
         {
             Assert.True(Validation.ValidationFormatURL("exemple.be/page"));
+            Assert.True(Validation.ValidationFormatURL("https://exemple.be/page"));
+            Assert.False(Validation.ValidationFormatURL("https://exemple .be"));
             Assert.False(Validation.ValidationFormatURL("exemple .be"));
             Assert.True(Validation.ValidationPeriode(new DateTime(2024, 1, 1), new DateTime(2024, 1, 1)));
             Assert.False(Validation.ValidationPeriode(new DateTime(2024, 1, 2), new DateTime(2024, 1, 1)));

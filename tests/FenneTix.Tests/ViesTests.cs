@@ -64,11 +64,13 @@ namespace FenneTix.Tests
         [Fact]
         public void Listes_intracommunautaires_et_tva_nationale()
         {
-            // Les deux listes diffèrent : la Grèce est GR dans celle de ViesApi, EL dans celle de VATCheck.
-            Assert.True(Vies.IsIntraCommunityVAT("gr"));
-            Assert.False(Vies.IsIntraCommunityVAT("EL"));
+            // Les deux listes donnent les mêmes codes : la Grèce est EL (préfixe de TVA), la Lituanie LT.
+            Assert.True(Vies.IsIntraCommunityVAT("el"));
+            Assert.False(Vies.IsIntraCommunityVAT("GR"));
             Assert.True(new ViesVatCheck("el123").IsIntraCommunityVAT());
             Assert.False(new ViesVatCheck("GR123").IsIntraCommunityVAT());
+            Assert.True(Vies.IsIntraCommunityVAT("LT"));
+            Assert.True(new ViesVatCheck("LT123").IsIntraCommunityVAT());
             Assert.False(new ViesVatCheck("CH123").IsIntraCommunityVAT());
             Assert.True(new Vies("FR123").IsIntraCommunityVAT());
 

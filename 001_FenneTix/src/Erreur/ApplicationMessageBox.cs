@@ -306,11 +306,12 @@ namespace FenneTix.Erreur
         public static DialogResult ShowDialog(ApplicationMessages applicationMessages, string caption, MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
         {
             // The same empty rule applies as in Show. Here ShowDialog blocks until the box closes
-            // and then returns its result.
+            // and then returns its result; the box is disposed then.
             if (applicationMessages == null || applicationMessages.Count == 0)
                 return DialogResult.Abort;
             else
-                return new ApplicationMessageBox(applicationMessages, caption, buttons, defaultButton).ShowDialog();
+                using (var applicationMessageBox = new ApplicationMessageBox(applicationMessages, caption, buttons, defaultButton))
+                    return applicationMessageBox.ShowDialog();
         }
 
         /// <summary>

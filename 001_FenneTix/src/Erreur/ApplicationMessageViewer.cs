@@ -55,8 +55,6 @@ namespace FenneTix.Erreur
         private ImageList _ImageList16px;
         private ApplicationMessages _messages = new ApplicationMessages();
         private bool _enableSelectAllTypes = true;
-        private string _exportFileName = "";
-        private bool _exportFileOpen;
         private bool _showTitleColumn = true;
         #region Events
 
@@ -131,7 +129,7 @@ namespace FenneTix.Erreur
         [Category("Configuration"),
         Browsable(true),
          Description("Enabling or Disabling the filter content.")]
-        public bool EnableFiltering { get { return gvMessages.EnableFiltering; } set { gvMessages.EnableFiltering = value; SetTypeSelectionButtons(); } }
+        public bool EnableFiltering { get { return gvMessages.EnableFiltering; } set { gvMessages.EnableFiltering = value; SetTypeSelectionButtons(); ShowSelectedTypeRows(); } }
         /// <summary>
         /// Gets or sets the size of the button images .
         /// </summary>
@@ -211,28 +209,25 @@ namespace FenneTix.Erreur
             {
                 spreadExporter.AsyncExportCompleted += CompletedHandler;
             }
-            // Handle the complete event to display the result
-            spreadExporter.AsyncExportCompleted += spreadExporter_AsyncExportCompleted;
+            // Handle the complete event to display the result; each export passes its own file
+            // and flag, so a later export cannot change what an earlier one opens.
+            spreadExporter.AsyncExportCompleted += (s, e) => spreadExporter_AsyncExportCompleted(fileName, OpenFile);
 
             // get spread exporter renderer
             SpreadExportRenderer renderer = new SpreadExportRenderer();
 
             // start spread exporting
             spreadExporter.RunExportAsync(fileName, renderer);
-            // The completion handler reads these fields when it fires, so it opens whatever file
-            // the latest export stored here.
-            _exportFileOpen = OpenFile;
-            _exportFileName = fileName;
         }
 
         #endregion
         #region Fonctions privées
 
-        private void spreadExporter_AsyncExportCompleted(object sender, AsyncCompletedEventArgs e)
+        private void spreadExporter_AsyncExportCompleted(string exportFileName, bool exportFileOpen)
         {
-            // Opens the file only when asked and a name was stored.
-            if ((_exportFileOpen) && (!string.IsNullOrEmpty(_exportFileName)))
-                Fichier.DemarrerProcessWindows(_exportFileName);
+            // Opens the file only when asked and a name was given.
+            if ((exportFileOpen) && (!string.IsNullOrEmpty(exportFileName)))
+                Fichier.DemarrerProcessWindows(exportFileName);
         }
 
         private void Clear()
@@ -395,10 +390,8 @@ namespace FenneTix.Erreur
             };
 
             // The menu export always opens the file once written.
-            _exportFileOpen = true;
-            _exportFileName = fileName;
             // Handle the complete event to display the result
-            spreadExporter.AsyncExportCompleted += spreadExporter_AsyncExportCompleted;
+            spreadExporter.AsyncExportCompleted += (s, e) => spreadExporter_AsyncExportCompleted(fileName, true);
 
             // get spread exporter renderer
             SpreadExportRenderer renderer = new SpreadExportRenderer();

@@ -66,7 +66,9 @@ namespace FenneTix.Fenetre
             }
             else
             {
-                lBindingSource.Clear();
+                // Une liste vide du même type d'éléments remplace la source: Clear viderait la liste
+                // de l'appelant (ou lèverait une exception pour un tableau).
+                lBindingSource.DataSource = ListBindingHelper.GetListItemType(lBindingSource.List);
             }
         }
 

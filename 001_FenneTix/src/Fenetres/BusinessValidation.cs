@@ -275,9 +275,11 @@ namespace FenneTix.Fenetres {
         /// Supprimer tous les messages d'erreur openérés
         /// </summary>
         public void ClearErrors(System.Windows.Forms.ErrorProvider errorProvider) {
-            // Only controls from the main list are reset; controls from the optional list are
-            // reset by ClearOptionalValidationList.
+            // Controls from both lists are reset, so a corrected optional field loses its icon too.
             foreach (LinkControlBusinessObjectValidation LinkValidation in _BusinessRelationList) {
+                errorProvider.SetError(LinkValidation.ScreenControl, "");
+            }
+            foreach (LinkControlBusinessObjectValidation LinkValidation in _BusinessRelationListOptional) {
                 errorProvider.SetError(LinkValidation.ScreenControl, "");
             }
         }
@@ -380,8 +382,9 @@ namespace FenneTix.Fenetres {
                             PageViewResult = ControlRelation.ScreenPanel;
                         }
                         // A hidden control cannot show its icon, so the message is reported
-                        // through the dialog instead.
-                        if (ControlRelation.ScreenControl.Visible) {
+                        // through the dialog instead; a control on the tab selected below is
+                        // hidden only until that tab shows.
+                        if (ControlRelation.ScreenControl.Visible || (ControlRelation.ScreenPanel != null && ControlRelation.ScreenPanel == PageViewResult)) {
                             errorProvider.SetError(ControlRelation.ScreenControl, Keys.Value);
                         }                        
                         else {

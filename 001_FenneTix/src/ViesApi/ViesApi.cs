@@ -156,8 +156,8 @@ namespace FenneTix.ViesApi
             }
 
             // A new client is built per call with the full URL as its base, and the request
-            // carries no resource path.
-            var client = new RestClient(url);
+            // carries no resource path; it is disposed when the call returns.
+            using var client = new RestClient(url);
 
             // Execute is synchronous and reports transport failures through ResponseStatus and
             // ErrorMessage instead of throwing.
@@ -211,8 +211,7 @@ namespace FenneTix.ViesApi
         {
             bool result = false;
             // A null code throws. The name resolves to the nested IntraCommunityVATCountryCodeList
-            // below, not the one in FenneTix.VATCheck. The two lists differ; Greece, for example,
-            // is GR here and EL there.
+            // below, not the one in FenneTix.VATCheck; both hold the same codes, Greece as EL.
             if (IntraCommunityVATCountryCodeList.List.Contains(codePays.ToUpper()))
             {
                 result = true;
@@ -248,7 +247,7 @@ namespace FenneTix.ViesApi
         {
             public static List<string> List = new List<string>
             {
-                "AT", "BE", "BG", "HR", "CY", "CZ", "DK", "EE", "FI", "FR", "DE", "GR", "HU", "IE", "IT", "LV", "LT", "LU", "MT", "NL", "PL", "PT", "RO", "SK", "SI", "ES", "SE"
+                "AT", "BE", "BG", "HR", "CY", "CZ", "DK", "EE", "FI", "FR", "DE", "EL", "HU", "IE", "IT", "LV", "LT", "LU", "MT", "NL", "PL", "PT", "RO", "SK", "SI", "ES", "SE"
             };
         }
 
