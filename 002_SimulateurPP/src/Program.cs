@@ -85,7 +85,7 @@ namespace SimulateurPP
                             try
                             {
                                 // Creation du fichier temporaire
-                                strPathFileToAttach = Path.ChangeExtension(System.IO.Path.GetTempFileName(), "jpg");
+                                strPathFileToAttach = System.IO.Path.GetTempFileName();
 
                                 // Sauvegarde du screenshot en fichier temporaire
                                 spc.Save(strPathFileToAttach, ImageFormat.Jpeg);
@@ -100,8 +100,10 @@ namespace SimulateurPP
 
                         if (!string.IsNullOrEmpty(strPathFileToAttach))
                         {
-                            // Ajouter la piece jointe dans le rapport d'exception Sentry "Automatique"
-                            hint.AddAttachment(strPathFileToAttach);
+                            // Ajouter la piece jointe dans le rapport d'exception Sentry "Automatique": son contenu est lu
+                            // ici, le fichier temporaire peut être supprimé avant l'envoi
+                            hint.AddAttachment(File.ReadAllBytes(strPathFileToAttach), Path.ChangeExtension(Path.GetFileName(strPathFileToAttach), "jpg"));
+                            File.Delete(strPathFileToAttach);
                         }
 
                         // Si une exception est en cours, on l'affiche (sauf le rapport "manuel" envoyé depuis la fenêtre d'erreur)

@@ -1,8 +1,14 @@
 using FenneTix.Erreur;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
+using Microsoft.EntityFrameworkCore.Storage;
 using Microsoft.Extensions.Configuration;
 using MySql.Data.MySqlClient;
+using SimulateurPP.Classes.Application;
 using SimulateurPP.FluentModel;
+using SimulateurPP.Migrations;
 
 namespace SimulateurPP.Tests
 {
@@ -57,7 +63,7 @@ namespace SimulateurPP.Tests
     public class BaseDeDonneesCollection : ICollectionFixture<BaseDeDonneesVide> { }
 
     /// <summary>
-    /// Couche de données: migrations, sauvegardes (version, accès concurrents, doublons), heure du serveur,
+    /// Couche de données: migrations, sauvegardes (version, accès concurrents, doublons), annulation des changements, heure du serveur,
     /// chargement différé et requêtes.
     /// </summary>
     [Collection("Base de données")]
@@ -81,7 +87,7 @@ namespace SimulateurPP.Tests
         [Fact]
         public void Migrations_AppliqueesTypesDeCotisationLivres()
         {
-            Assert.Equal(7, _base.MigrationsEnAttente.Count);
+            Assert.Equal(8, _base.MigrationsEnAttente.Count);
             using (var contexte = new SimulateurPPContexte())
             {
                 Assert.Empty(contexte.Database.GetPendingMigrations());
@@ -89,6 +95,40 @@ namespace SimulateurPP.Tests
                 Assert.Equal(new[] { 1, 2, 3, 4 }, types.Select(x => x.ID));
                 Assert.Equal("Indépendant à titre principal", types[0].NomFR);
             }
+        }
+
+        /// <summary>Exécute les opérations d'une migration sur la base de test</summary>
+        private static void Execution(SimulateurPPContexte contexte, IReadOnlyList<MigrationOperation> operations)
+        {
+            contexte.GetService<IMigrationCommandExecutor>().ExecuteNonQuery(contexte.GetService<IMigrationsSqlGenerator>().Generate(operations), contexte.GetService<IRelationalConnection>());
+        }
+
+        [Fact]
+        public void Migration_AjoutApplicationExecutionReprise_AnnuleePuisReappliquee()
+        {
+            var migration = new AjoutApplicationExecutionReprise();
+            using (var contexte = new SimulateurPPContexte())
+            {
+                Execution(contexte, migration.DownOperations);
+                Execution(contexte, migration.UpOperations);
+                Assert.Equal(new[] { 13, 14, 15 }, contexte.ApplicationParametre.Where(x => x.ID >= 13 && x.ID <= 15).Select(x => x.ID).OrderBy(x => x).ToArray());
+            }
+        }
+
+        [Fact]
+        public void Migrations_LimiteMinAccessoireEnregistreeSousLaClePrincipal()
+        {
+            // Une base où la fenêtre des paramètres a enregistré la limite minimale du titre accessoire sous la clé
+            // CotiSoc.Principal.LimiteMin, puis les migrations de cette version
+            using (var contexte = new SimulateurPPContexte())
+            {
+                contexte.Database.ExecuteSqlRaw("DELETE FROM Application_Parametre WHERE Nom IN ('CotiSoc.Principal.LimiteMin', 'CotiSoc.Accessoire.LimiteMin')");
+                Assert.True(SessionSimulateurPP.SauvegardeParametreApplication("CotiSoc.Principal.LimiteMin", "2500"));
+                contexte.Database.ExecuteSqlRaw("DELETE FROM __EFMigrationsHistory WHERE MigrationId > '20200417080000_TypesCotisationSociale'");
+                contexte.Database.Migrate();
+            }
+            Assert.Equal(2500m, SessionSimulateurPP.ChargementParametreApplicationToDecimal(ApplicationParametreNom.CotiSocAccessoireLimiteMin));
+            Assert.Equal("", SessionSimulateurPP.ChargementParametreApplication("CotiSoc.Principal.LimiteMin"));
         }
 
         [Fact]
@@ -181,6 +221,20 @@ namespace SimulateurPP.Tests
                 Assert.False(contexte.Entry(relue).Reference(x => x.Dossier).IsLoaded);
                 Assert.Equal(dossier.Nom, relue.Dossier.Nom);
                 Assert.Contains(relue, relue.Dossier.Simulations);
+            }
+        }
+
+        [Fact]
+        public void ClearChanges_RemetLesValeursModifiees()
+        {
+            Dossier dossier = NouveauDossier();
+            using (var contexte = new SimulateurPPContexte())
+            {
+                Dossier modifie = contexte.Dossier.Single(x => x.ID == dossier.ID);
+                modifie.Nom = dossier.Nom + " modifié";
+                contexte.ClearChanges();
+                Assert.Equal(dossier.Nom, modifie.Nom);
+                Assert.Equal(EntityState.Unchanged, contexte.Entry(modifie).State);
             }
         }
 

@@ -24,7 +24,8 @@ namespace SimulateurPP.Fenetres
             lblVersion.Text = "Version installée: " + SessionSimulateurPP.ApplicationVersion;
             RestRequest lRequest = new ("software/version");
             lRequest.AddParameter("SoftwareGuid", SessionSimulateurPP.JalranexSoftwareGuid);
-            RestResponse<DTOSoftwareVersion> lResponse = await new RestClient(SessionSimulateurPP.JalranexApiUrl).ExecuteGetAsync<DTOSoftwareVersion>(lRequest);
+            using RestClient lClient = new (SessionSimulateurPP.JalranexApiUrl);
+            RestResponse<DTOSoftwareVersion> lResponse = await lClient.ExecuteGetAsync<DTOSoftwareVersion>(lRequest);
             lblDerniereVersion.Text = "Dernière version: " + lResponse.Data?.LatestVersion;
         }
 

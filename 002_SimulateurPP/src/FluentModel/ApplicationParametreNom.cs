@@ -18,7 +18,7 @@ namespace SimulateurPP.FluentModel
 
         public static string CotiSocAccessoireMontant { get { return "CotiSoc.Accessoire.Montant"; } }
 
-        public static string CotiSocAccessoireLimiteMin { get { return "CotiSoc.Principal.LimiteMin"; } }
+        public static string CotiSocAccessoireLimiteMin { get { return "CotiSoc.Accessoire.LimiteMin"; } }
 
         public static string CotiSocAccessoireMontantAvantLimite { get { return "CotiSoc.Accessoire.MontantAvantLimite"; } }
 

@@ -393,6 +393,10 @@ namespace SimulateurPP.FluentModel
                         }
                     }
                 }
+
+                // Closing matches the OpenConnection above; a connection that was already open
+                // before it stays open.
+                Database.CloseConnection();
             }
 
             return response;
@@ -417,9 +421,10 @@ namespace SimulateurPP.FluentModel
 
                 RemoveRange((IEnumerable<object>)Query);
 
-                // Sauvegarde shows its own dialog on failure and does not throw. total is returned
-                // whatever the save outcome.
-                Sauvegarde();
+                // Sauvegarde shows its own dialog on failure and does not throw. A failed save
+                // deletes nothing, so 0 is returned.
+                if (!Sauvegarde())
+                    total = 0;
             }
             catch (Exception excp)
             {
@@ -793,8 +798,9 @@ namespace SimulateurPP.FluentModel
             }
 
             // Added entries are already detached here, so this loop only sees the entries that
-            // were tracked before.
-            foreach (var item in ChangeTracker.Entries().Where(e => e.State != EntityState.Added))
+            // were tracked before. The list is taken first: a change of state moves the entry
+            // within the tracker while it is being read.
+            foreach (var item in ChangeTracker.Entries().Where(e => e.State != EntityState.Added).ToList())
             {
                 switch (item.State)
                 {

@@ -56,12 +56,15 @@ namespace SimulateurPP.Migrations
 
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            // The trigger is dropped explicitly before the table it is attached to, so Down
-            // mirrors the two separate steps of Up.
+            // The trigger is dropped explicitly before the table it is attached to, mirroring the
+            // two separate steps of Up that create them.
             migrationBuilder.Sql(@"DROP TRIGGER Application_Execution_Reprise_BEFORE_INSERT");
 
             migrationBuilder.DropTable(
                name: "Application_Execution_Reprise");
+
+            // The three parameter rows seeded by Up go too, so that Up can insert them again.
+            migrationBuilder.DeleteData(table: "Application_Parametre", keyColumn: "ID", keyValues: new object[] { 13, 14, 15 });
         }
 
         /// <summary>

@@ -248,7 +248,7 @@ namespace SimulateurPP.Classes.Application
                     //
                     // Le url Jalranex API
                     //
-                    RestClient lClient = new (JalranexApiUrl);
+                    using RestClient lClient = new (JalranexApiUrl);
                     RestRequest lRequest = new ("software/version");
                     lRequest.AddParameter("SoftwareGuid", JalranexSoftwareGuid);
                     // Retourner la dernière version

@@ -25,6 +25,9 @@ namespace SimulateurPP.Fenetres.Dossier
             {
                 components.Dispose();
             }
+            // Le contexte de la fenêtre est libéré avec elle
+            if (disposing)
+                _Contexte?.Dispose();
             base.Dispose(disposing);
         }
 

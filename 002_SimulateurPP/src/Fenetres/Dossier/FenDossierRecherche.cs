@@ -75,8 +75,8 @@ namespace SimulateurPP.Fenetres.Dossier
         {
             // A new context is needed after a dialog saves. EF Core returns already-tracked
             // entities without refreshing their values, so a query on the old context would show
-            // stale rows.
-            if (nouveauContexte) _Contexte = new SimulateurPPContexte();
+            // stale rows. The old context is released first.
+            if (nouveauContexte) { _Contexte.Dispose(); _Contexte = new SimulateurPPContexte(); }
             var dossiers =_Contexte.Dossier.OrderBy(x => x.Nom);
             _gvaDossiers.DataSource = _Contexte.ExecQueryList(dossiers);
         }

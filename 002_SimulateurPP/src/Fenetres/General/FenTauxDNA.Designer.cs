@@ -10,6 +10,9 @@ namespace SimulateurPP.Fenetres.General
             {
                 components.Dispose();
             }
+            // Le contexte de la fenêtre est libéré avec elle
+            if (disposing)
+                _Contexte?.Dispose();
             base.Dispose(disposing);
         }
 

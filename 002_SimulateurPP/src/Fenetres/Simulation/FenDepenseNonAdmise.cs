@@ -99,9 +99,7 @@ namespace SimulateurPP.Fenetres.Simulation
         /// </summary>
         private void InitialisationDonnées()
         {
-            // From here on, the rate list queries this new context, not the one passed to the
-            // constructor.
-            _Contexte = new SimulateurPPContexte();
+            // The rate list queries the context passed to the constructor, the caller's.
             bsDepense.DataSource = _Depense;            
         }
 
@@ -193,7 +191,8 @@ namespace SimulateurPP.Fenetres.Simulation
 
         private void btnTauxAjouter_Click(object sender, EventArgs e)
         {
-            if (new FenTauxDNA().ShowDialog() == DialogResult.OK)
+            using FenTauxDNA lSaisie = new FenTauxDNA();
+            if (lSaisie.ShowDialog() == DialogResult.OK)
             {
                 // Reloading clears the current selection, so the user must pick a rate again after
                 // adding one.
