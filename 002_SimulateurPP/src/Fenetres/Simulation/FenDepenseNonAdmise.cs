@@ -66,9 +66,8 @@ namespace SimulateurPP.Fenetres.Simulation
         /// </summary>
         private void ChargementFenêtre()
         {
-            // The order matters. InitialisationDonnées sets the context and the binding source
-            // used by InitListeTaux. Bindings come last, so TauxID is applied after the rate list
-            // has been filled and cleared.
+            // The order matters. InitialisationDonnées sets the binding source, and bindings come
+            // last, so TauxID is applied after the rate list has been filled and cleared.
             InitialisationControles();
             InitialisationDonnées();
             InitialisationChamps();
