@@ -118,7 +118,7 @@ namespace SimulateurPP.Fenetres.General
             this.gvTaux.Size = new System.Drawing.Size(708, 317);
             this.gvTaux.TabIndex = 12;
             this.gvTaux.SelectionChanged += new System.EventHandler(this.gvTaux_SelectionChanged);
-            this.gvTaux.CellDoubleClick += new Telerik.WinControls.UI.GridViewCellEventHandler(this.gvTauxTVA_CellDoubleClick);
+            this.gvTaux.CellDoubleClick += new Telerik.WinControls.UI.GridViewCellEventHandler(this.gvTaux_CellDoubleClick);
             this.gvTaux.DataBindingComplete += new Telerik.WinControls.UI.GridViewBindingCompleteEventHandler(this.gvTaux_DataBindingComplete);
             this.gvTaux.FilterChanged += new Telerik.WinControls.UI.GridViewCollectionChangedEventHandler(this.gvTaux_FilterChanged);
             // 

@@ -92,7 +92,7 @@ namespace SimulateurPP.Fenetres.General
         {
             Modification();
         }
-        private void gvTauxTVA_CellDoubleClick(object sender, GridViewCellEventArgs e)
+        private void gvTaux_CellDoubleClick(object sender, GridViewCellEventArgs e)
         {
             Modification();
         }
