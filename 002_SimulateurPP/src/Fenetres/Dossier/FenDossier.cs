@@ -58,8 +58,8 @@ namespace SimulateurPP.Fenetres.Dossier
             _Contexte = new SimulateurPPContexte();
             if (_Mode == FenêtreModeOuverture.Modification || _Mode == FenêtreModeOuverture.Consultation || _Mode == FenêtreModeOuverture.DocumentationTraçabilité)
             {
-                IQueryable<SimulateurPP.FluentModel.Dossier> qTache = _Contexte.Dossier.Where(x => x.ID.Equals(_ID));
-                _Dossier = _Contexte.ExecQuerySingleOrDefault(qTache);
+                IQueryable<SimulateurPP.FluentModel.Dossier> qDossier = _Contexte.Dossier.Where(x => x.ID.Equals(_ID));
+                _Dossier = _Contexte.ExecQuerySingleOrDefault(qDossier);
             }
             if (_Mode == FenêtreModeOuverture.Création)
             {
