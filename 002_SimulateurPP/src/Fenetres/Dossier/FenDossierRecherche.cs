@@ -90,13 +90,13 @@ namespace SimulateurPP.Fenetres.Dossier
             lblGridInfo.Text = RadGridTools.GetRowCountText(gvDossiers);
 
             // Selon si on a 1 ligne sélectionnée
-            var rows = gvDossiers.SelectedRows.Count == 1;
+            var gridAvecItemSelec = gvDossiers.SelectedRows.Count == 1;
             // Edit, delete, duplicate and view need exactly one selected row; zero or several rows
             // disable them. Add is always enabled.
-            menu.cmdModifier.Enabled = rows;
-            menu.cmdSupprimer.Enabled = rows;
-            menu.cmdDupliquer.Enabled = rows;
-            menu.cmdConsulter.Enabled = rows;
+            menu.cmdModifier.Enabled = gridAvecItemSelec;
+            menu.cmdSupprimer.Enabled = gridAvecItemSelec;
+            menu.cmdDupliquer.Enabled = gridAvecItemSelec;
+            menu.cmdConsulter.Enabled = gridAvecItemSelec;
             menu.cmdAjouter.Enabled = true;
         }
 
