@@ -79,9 +79,9 @@ namespace SimulateurPP.Fenetres.General
             {
                 // The copy keeps only Taux, is forced active and is added as a separate new row.
                 // The loaded source row is left unchanged.
-                DepenseNonAdmiseTaux typeAncien = _Taux;
+                DepenseNonAdmiseTaux tauxAncien = _Taux;
                 _Taux = new DepenseNonAdmiseTaux();
-                _Taux.Taux = typeAncien.Taux;
+                _Taux.Taux = tauxAncien.Taux;
                 _Taux.Actif = true;
                 _Contexte.DepenseNonAdmiseTaux.Add(_Taux);
 

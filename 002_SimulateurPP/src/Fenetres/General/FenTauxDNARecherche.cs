@@ -102,11 +102,11 @@ namespace SimulateurPP.Fenetres.General
             // rate.
             if (gvTaux.SelectedRows.Count == 1)
             {
-                DepenseNonAdmiseTaux typeDepenseTaux = gvTaux.SelectedRows[0].DataBoundItem as DepenseNonAdmiseTaux;
-                if (typeDepenseTaux is not null)
+                DepenseNonAdmiseTaux taux = gvTaux.SelectedRows[0].DataBoundItem as DepenseNonAdmiseTaux;
+                if (taux is not null)
                 {
                     // Only the ID is passed, so the dialog reloads the row in its own context.
-                    using var Saisie = new FenTauxDNA(typeDepenseTaux.ID, FenêtreModeOuverture.MODIFICATION);
+                    using var Saisie = new FenTauxDNA(taux.ID, FenêtreModeOuverture.MODIFICATION);
                     if (Saisie.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         AffichageGrille(true);
