@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using FenneTix.Controles.MaskedTimeBox;
 using Telerik.WinControls.UI.MaskedEdit;
-using Control = System.Windows.Forms.Control;
 using System;
 /*
 Ici c'est du lourdingue de chez lourdingue
@@ -269,9 +268,7 @@ namespace FenneTix
 
                 if (ctrl != null)
                 {
-                    // The cast picks Control.Text rather than any Text member declared on the
-                    // derived type.
-                    string value = ((Control)ctrl).Text;
+                    string value = ctrl.Text;
                     // Text that does not parse becomes 0 rather than an error.
                     e.Value = Conversion.TextToDecimal(value);
                 }
@@ -306,7 +303,7 @@ namespace FenneTix
                     // text is parsed and stored as 0.
                     if (ctrl.Value != null)
                     {
-                        string value = ((Control)ctrl).Text;
+                        string value = ctrl.Text;
                         e.Value = Conversion.TextToDecimal(value);
                     }
                     else
@@ -335,7 +332,7 @@ namespace FenneTix
                     // Spaces and commas are stripped, so "1,234" gives 1234. Convert.ToInt32
                     // throws FormatException on empty or non-integer text such as "12.5", and
                     // OverflowException beyond the Int32 range. Neither is caught in this handler.
-                    string value = ((Control)ctrl).Text.Replace(" ", "").Replace(",", "");
+                    string value = ctrl.Text.Replace(" ", "").Replace(",", "");
                     e.Value = Convert.ToInt32(value);
                 }
             }
@@ -358,7 +355,7 @@ namespace FenneTix
                 {
                     if (ctrl.Value != null)
                     {
-                        string value = ((Control)ctrl).Text.Replace(" ", "").Replace(",","");
+                        string value = ctrl.Text.Replace(" ", "").Replace(",","");
                         // Same stripping and exceptions as the non-nullable Int32 handler; only a
                         // null control value maps to null.
                         e.Value = Convert.ToInt32(value);
@@ -405,7 +402,7 @@ namespace FenneTix
 
                 if (ctrl != null)
                 {
-                    string value = ((Control)ctrl).Text;
+                    string value = ctrl.Text;
                     e.Value = Conversion.TextToTimeSpan(value);
                 }
                 else
@@ -413,7 +410,7 @@ namespace FenneTix
                     RadMaskedEditBox? ctrlv2 = b.Control as RadMaskedEditBox;
                     if (ctrlv2 != null)
                     {
-                        string value = ((Control)ctrlv2).Text;
+                        string value = ctrlv2.Text;
                         e.Value = Conversion.TextToTimeSpan(value);
                     }
                 }

@@ -341,7 +341,7 @@ namespace FenneTix.Erreur
             // display mode.
             if (e.CellElement is GridImageCellElement)
             {
-                ((LightVisualElement)e.CellElement).Image =
+                e.CellElement.Image =
                     _ImageList16px.Images[(int)e.Row.Cells["TypeIndex"].Value];
             }
 
