@@ -69,21 +69,21 @@ namespace FenneTix
                 DateTime dtLundiEaster;
                 DateTime dtJeudiAscension;
                 DateTime dtLundiPentecote;
-                DateTime dtMardiPentecote;
+                DateTime dtDimanchePentecote;
                 // Movable holidays are offsets from Easter Sunday: +1 is a Monday, +39 a Thursday,
                 // +49 a Sunday and +50 the Monday after it.
                 dtEaster = GetEasterDate(dtDate.Year);
                 dtLundiEaster = dtEaster.AddDays(1);
                 dtJeudiAscension = dtEaster.AddDays(39);
-                dtMardiPentecote = dtEaster.AddDays(49);
-                dtLundiPentecote = dtMardiPentecote.AddDays(1);
+                dtDimanchePentecote = dtEaster.AddDays(49);
+                dtLundiPentecote = dtDimanchePentecote.AddDays(1);
 
                 // Easter Sunday and the +49 day are Sundays but are reported as JourFérié, because
                 // holidays are checked before weekends.
                 if (dtDate.Date == dtEaster.Date ||
                         dtDate.Date == dtLundiEaster.Date ||
                         dtDate.Date == dtJeudiAscension.Date ||
-                        dtDate.Date == dtMardiPentecote.Date ||
+                        dtDate.Date == dtDimanchePentecote.Date ||
                         dtDate.Date == dtLundiPentecote.Date)
                 {
                     retValue = EnumDateType.JourFérié;
