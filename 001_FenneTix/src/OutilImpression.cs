@@ -27,23 +27,23 @@ namespace FenneTix
                 //Methode Telerik
                 ReportProcessor reportProcessor = new ReportProcessor();
                 //Methode via la classe PrinterSettings
-                PrinterSettings _prninterSettings = new PrinterSettings();
+                PrinterSettings _printerSettings = new PrinterSettings();
 
                 // A PrinterSettings created without arguments refers to the default printer, so
                 // the IsDefaultPrinter test normally passes and IsValid decides.
-                if (_prninterSettings != null)
+                if (_printerSettings != null)
                 {
-                    if (_prninterSettings.IsDefaultPrinter == true && _prninterSettings.IsValid == true)
+                    if (_printerSettings.IsDefaultPrinter == true && _printerSettings.IsValid == true)
                     {
                         // StandardPrintController prints without showing a progress dialog.
                         PrintController printController = new StandardPrintController();
                         reportProcessor.PrintController = printController;
 
-                        reportProcessor.PrintReport(_InstanceReportSource, _prninterSettings);
+                        reportProcessor.PrintReport(_InstanceReportSource, _printerSettings);
                     }
                     else
                     {
-                        if (_prninterSettings.IsDefaultPrinter == false)
+                        if (_printerSettings.IsDefaultPrinter == false)
                         {
                             Messages.AddError("L'imprimante sélectionnée n'est pas celle définie par défaut.", "", "");
                         }
