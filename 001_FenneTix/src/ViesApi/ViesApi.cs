@@ -124,19 +124,19 @@ namespace FenneTix.ViesApi
             // A missing input gives an error, and no request is sent. A successful call sets
             // Resultat, adding an error when VIES reports the number invalid. A failed call adds
             // only a warning and leaves Resultat unset.
-            ApplicationMessageResult<ViesOutput> error = new ApplicationMessageResult<ViesOutput>();
+            ApplicationMessageResult<ViesOutput> result = new ApplicationMessageResult<ViesOutput>();
 
             // The number is checked before the country code, so with both empty only the number
             // message is reported.
             if (string.IsNullOrEmpty(tva))
             {
-                error.Messages.AddError("Numéro de TVA non rempli", "Contrôle numéro de TVA", "");
-                return error;
+                result.Messages.AddError("Numéro de TVA non rempli", "Contrôle numéro de TVA", "");
+                return result;
             }
             if (string.IsNullOrEmpty(codePays))
             {
-                error.Messages.AddError("Code pays non rempli", "Contrôle numéro de TVA", "");
-                return error;
+                result.Messages.AddError("Code pays non rempli", "Contrôle numéro de TVA", "");
+                return result;
             }
 
             var request = new RestRequest
@@ -176,20 +176,20 @@ namespace FenneTix.ViesApi
                     // An invalid number still sets Resultat, alongside the error.
                     if (!rObj.isValid)
                     {
-                        error.Messages.AddError("Numéro de TVA invalide: " + tva, "Contrôle numéro de TVA", "");
+                        result.Messages.AddError("Numéro de TVA invalide: " + tva, "Contrôle numéro de TVA", "");
                     }
 
-                    error.Resultat = rObj;
+                    result.Resultat = rObj;
                 }
             }
             else
             {
                 // Reported as a warning, not an error, and Resultat stays unset; this is how a
                 // failed check differs from an invalid number.
-                error.Messages.AddWarning("Erreur lors de l'appel au service VIES: " + response.ErrorMessage, "Contrôle numéro de TVA", "");
+                result.Messages.AddWarning("Erreur lors de l'appel au service VIES: " + response.ErrorMessage, "Contrôle numéro de TVA", "");
             }
 
-            return error;
+            return result;
         }
 
         #region Test Method
