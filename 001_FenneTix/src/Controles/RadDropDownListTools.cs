@@ -29,9 +29,7 @@ namespace FenneTix.Controles
                 object display = type.InvokeMember(displayMember, BindingFlags.GetProperty, null, element, null);
 
                 // A null display value throws here.
-                string s = display.ToString();
-
-                lstAffichable.Add(new DropDownListElement(value, s));
+                lstAffichable.Add(new DropDownListElement(value, display.ToString()));
 
 
             }
