@@ -54,9 +54,9 @@ namespace FenneTix.Controles.MaskedTimeBox
 		private void CorrectTimeText(MaskedTextBox timeTextBox)
 		{
 			Regex ChangeList = new Regex("(\\\\|-|\\.)");
-			string[] newDateString = ChangeList.Replace(timeTextBox.Text, ":").Split(':');
-			string CurrentHour = newDateString[0].Trim();
-			string CurrentMin = newDateString[1].Trim();
+			string[] newTimeString = ChangeList.Replace(timeTextBox.Text, ":").Split(':');
+			string CurrentHour = newTimeString[0].Trim();
+			string CurrentMin = newTimeString[1].Trim();
 			if (CurrentHour.Length == 1)
 			{
 				CurrentHour = "0" + CurrentHour;
@@ -82,7 +82,7 @@ namespace FenneTix.Controles.MaskedTimeBox
 		/// Otherwise both parts must be two digits and parse as a TimeSpan, so "25:00" or "12:60"
 		/// fail.
 		/// </summary>
-		private bool IsValidDate(MaskedTextBox timeTextBox)
+		private bool IsValidTime(MaskedTextBox timeTextBox)
 		{
 			string CurrentTime = timeTextBox.Text.Replace(":", "").Trim();
 			if (!string.IsNullOrEmpty(CurrentTime) & CurrentTime != "")
@@ -95,12 +95,12 @@ namespace FenneTix.Controles.MaskedTimeBox
 				string CurrentHour = d[0].Trim();
 				string CurrentMin = d[1].Trim();
 				//if the hour and minute parts both have a length of 2, 
-				//proceed to try to parse the time into the testDate object. if it 
+				//proceed to try to parse the time into the testTime object. if it 
 				//returns true, then the time's valid, return that value to the caller.
 				if (CurrentHour.Length == 2 & CurrentMin.Length == 2)
 				{
-					TimeSpan testDate;
-					if (TimeSpan.TryParse(timeTextBox.Text, out testDate))
+					TimeSpan testTime;
+					if (TimeSpan.TryParse(timeTextBox.Text, out testTime))
 					{
 						return true;
 					}
@@ -124,7 +124,7 @@ namespace FenneTix.Controles.MaskedTimeBox
 			//see if our time is valid. if it is then do nothing, if not
 			//raise the invalid time entry. if we are set 
 			//to force a valid time -- dont leave the control.
-			if (this.IsValidDate(this))
+			if (this.IsValidTime(this))
 			{
 				this._errorMessage = "";
 				base.OnLeave(e);
@@ -183,22 +183,22 @@ namespace FenneTix.Controles.MaskedTimeBox
 			get
 			{
 				TimeSpan dt;
-				TimeSpan? retDate = null;
+				TimeSpan? retTime = null;
 				if (TimeSpan.TryParse(this.Text, out dt))
 				{
-					retDate = dt;
+					retTime = dt;
 				}
-				return retDate;
+				return retTime;
 			}
 			set
 			{
-				string textDate = "";
+				string textTime = "";
 				if (value.HasValue == true)
 				{
 					// Days are dropped, so 1.02:30 shows as "02:30"; null clears the field.
-					textDate = value.Value.ToString("hh\\:mm");
+					textTime = value.Value.ToString("hh\\:mm");
 				}
-				this.Text = textDate;
+				this.Text = textTime;
 			}
 		}
 		protected override void Dispose(bool disposing)
